@@ -1,0 +1,14 @@
+namespace om
+{
+    /// <summary>
+    /// Stored settings for five list columns, numbered from zero.
+    /// </summary>
+    public enum UIStdListView
+    {
+        ColumnOne, 
+        ColumnTwo, 
+        ColumnThree, 
+        ColumnFor, 
+        ColumnFive
+    }
+}
