@@ -54,6 +54,12 @@ namespace ASECOMLib
 			strLastSaid = "";
 		}
 
+		// Speech is not heard here: a said text is over as soon as it is taken.
+		public bool IsTalking
+		{
+			get { return false; }
+		}
+
 		public void SetHook(bool bAction)
 		{
 			bHooked = bAction;
