@@ -1,5 +1,3 @@
-using aphmru;
-using asdomlib;
 using System;
 using System.ComponentModel;
 using System.Drawing.Printing;

@@ -23,6 +23,8 @@ namespace lanvofen
 		/// "&amp;gt;" are 4, "&amp;amp;" is 5.
 		/// </summary>
 		private int[] nEntLen = new int[] {4, 4, 5};
+		// Indexes of sEntText and nEntLen, in their order.
+		private enum Entities {Less, Greater, Amp}
 		private string strPElem = "p";
 		private string strSpanElem = "span";
 		private string strDivElem = "div";
