@@ -9,6 +9,8 @@ namespace om
         ColumnTwo, 
         ColumnThree, 
         ColumnFor, 
-        ColumnFive
+        ColumnFive,
+        // Only the first three widths are stored; the fourth column fills what is left.
+        MaxValue = ColumnFor
     }
 }

@@ -1,0 +1,71 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace om.Tests
+{
+	/// <summary>
+	/// The student list sorts through its own column click handler (ListViewSortEvent) and
+	/// ListViewColumnSorter.
+	/// </summary>
+	public class StdListSortTests
+	{
+		StdList stdList;
+		ListView stdListView;
+
+		void NewList()
+		{
+			TestEnv.Init();
+			stdList = new StdList();
+			stdListView = (ListView)typeof(StdList).GetField("stdListView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(stdList);
+			// A list sorts only once its window exists, as it does on screen.
+			Assert.NotEqual(System.IntPtr.Zero, stdListView.Handle);
+			stdListView.Items.Add(new ListViewItem(new string[] { "Brown", "Amy", "K", "2012-05-01" }));
+			stdListView.Items.Add(new ListViewItem(new string[] { "adams", "Cole", "B", "2010-01-09" }));
+			stdListView.Items.Add(new ListViewItem(new string[] { "Cruz", "Ben", "A", "2011-03-15" }));
+		}
+
+		void Click(int nColumn)
+		{
+			typeof(StdList).GetMethod("ListViewSortEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(stdList, new object[] { nColumn });
+		}
+
+		string Column(int nColumn)
+		{
+			string strList = "";
+			foreach (ListViewItem item in stdListView.Items)
+			{
+				strList += item.SubItems[nColumn].Text + " ";
+			}
+			return strList.Trim();
+		}
+
+		[Fact]
+		public void ColumnClick_SortsAscendingThenDescending()
+		{
+			NewList();
+
+			// The list starts unsorted on column 0, so the first click there sorts ascending.
+			Click(0);
+			Assert.Equal("adams Brown Cruz", Column(0));
+			Click(0);
+			Assert.Equal("Cruz Brown adams", Column(0));
+			// Another column starts ascending again.
+			Click(1);
+			Assert.Equal("Amy Ben Cole", Column(1));
+			Click(1);
+			Assert.Equal("Cole Ben Amy", Column(1));
+		}
+
+		[Fact]
+		public void CtrlFive_SortsByAMissingColumnWithoutError()
+		{
+			NewList();
+
+			// Ctrl+5 asks for column 4; the list has four columns.
+			Click(4);
+
+			Assert.Equal(3, stdListView.Items.Count);
+		}
+	}
+}
