@@ -589,11 +589,11 @@ namespace lanvofen
 		}
 
 		/// <summary>
-		/// Drops the mnemonic ampersands; a doubled one stays as one.
+		/// Doubles each ampersand, so a label that reads mnemonics shows the text as written.
 		/// </summary>
 		public string FilterAmpersand(string strText)
 		{
-			return strText.Replace("&&", "\0").Replace("&", "").Replace("\0", "&");
+			return strText.Replace("&", "&&");
 		}
 
 		public string FilterPercent20ToSpace(string strText)
@@ -606,7 +606,8 @@ namespace lanvofen
 		/// </summary>
 		public string LabelFilter(Control ctrl)
 		{
-			string strLabel = FilterAmpersand(ctrl.Text).Trim();
+			// Drops the mnemonic ampersands; a doubled one stays as one.
+			string strLabel = ctrl.Text.Replace("&&", "\0").Replace("&", "").Replace("\0", "&").Trim();
 			if (strLabel.EndsWith("..."))
 				strLabel = strLabel.Substring(0, strLabel.Length - 3);
 			return strLabel.TrimEnd(':', ' ');
