@@ -94,9 +94,9 @@ namespace lanvofen
     private void AppSplash_Load(object sender, EventArgs e)
     {
       string strFile1 = System.Windows.Forms.Application.ExecutablePath.ToString();
-      // Keeps the trailing backslash, so "C:\\App\\om.exe" gives "C:\\App\\" and file names can be
+      // Keeps the trailing separator, so "C:\\App\\om.exe" gives "C:\\App\\" and file names can be
       // appended directly.
-      int nPos = strFile1.LastIndexOf("\\");
+      int nPos = strFile1.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
       nPos += 1;
       strFile1 = strFile1.Substring(0, nPos);
       string strFile2 = string.Empty;
