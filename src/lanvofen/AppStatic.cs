@@ -737,6 +737,9 @@ namespace lanvofen
 		{
 			foreach (Control ctrl in controls)
 			{
+				// Mono's MaskedTextBox would take the theme's text colour on its white box.
+				if (ctrl is MaskedTextBox)
+					ctrl.ForeColor = SystemColors.WindowText;
 				if (ctrl is TextBoxBase || ctrl is ListControl || ctrl is ListView || ctrl is WebBrowser)
 					continue;
 				if (ctrl is Button)

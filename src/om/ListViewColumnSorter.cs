@@ -1,11 +1,14 @@
+using System;
 using System.Collections;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace om
 {
 	/// <summary>
-	/// Sorts the student list by the text of one column, ignoring case. Order None leaves the
-	/// items as they are, so the first click on column 0 flips it to Ascending.
+	/// Sorts the student list by the text of one column, ignoring case, or by date where both hold
+	/// one. Order None leaves the items as they are, so the first click on column 0 flips it to
+	/// Ascending.
 	/// </summary>
 	public class ListViewColumnSorter : IComparer
 	{
@@ -15,7 +18,16 @@ namespace om
 
 		public int Compare(object x, object y)
 		{
-			int nResult = ciCompare.Compare(ColumnText((ListViewItem)x), ColumnText((ListViewItem)y));
+			string strX = ColumnText((ListViewItem)x);
+			string strY = ColumnText((ListViewItem)y);
+			DateTime dtX, dtY;
+			int nResult = ciCompare.Compare(strX, strY);
+			// Birth dates (mm/dd/yyyy) sort by date rather than by their text.
+			if (DateTime.TryParseExact(strX.Trim(), "M/d/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtX) &&
+				DateTime.TryParseExact(strY.Trim(), "M/d/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtY))
+			{
+				nResult = dtX.CompareTo(dtY);
+			}
 
 			if (soOrder == SortOrder.Ascending)
 			{

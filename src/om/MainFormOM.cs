@@ -706,6 +706,8 @@ public class MainFormOM : System.Windows.Forms.Form {
       splash.AppCode = string.Empty;
       splash.AppImage = ("om_image/om_title.png");
       splash.Show();
+      // Mono paints a new window only from its message loop, which has not started yet.
+      System.Windows.Forms.Application.DoEvents();
       splash.Update();
 
       AseObj.LoadData(false);

@@ -556,9 +556,15 @@ namespace om
 			return(ListGetInt(UI.StdListView, (int) column));
 			}
 
+		/// <summary>
+		/// Widths set while Initialized is false (StdList laying out its columns) are not kept.
+		/// </summary>
 		public void StdListViewSetColumn(UIStdListView column, int nWidth)
 			{
-			ListSetInt(UI.StdListView, (int) column, nWidth);
+			if (bInitialized)
+				{
+				ListSetInt(UI.StdListView, (int) column, nWidth);
+				}
 			}
 
 		public int ContextHelpGetForm(UIContextHelpForm item)

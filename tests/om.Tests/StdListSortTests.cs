@@ -20,9 +20,9 @@ namespace om.Tests
 			stdListView = (ListView)typeof(StdList).GetField("stdListView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(stdList);
 			// A list sorts only once its window exists, as it does on screen.
 			Assert.NotEqual(System.IntPtr.Zero, stdListView.Handle);
-			stdListView.Items.Add(new ListViewItem(new string[] { "Brown", "Amy", "K", "2012-05-01" }));
-			stdListView.Items.Add(new ListViewItem(new string[] { "adams", "Cole", "B", "2010-01-09" }));
-			stdListView.Items.Add(new ListViewItem(new string[] { "Cruz", "Ben", "A", "2011-03-15" }));
+			stdListView.Items.Add(new ListViewItem(new string[] { "Brown", "Amy", "K", "12/01/2009" }));
+			stdListView.Items.Add(new ListViewItem(new string[] { "adams", "Cole", "B", "01/09/2010" }));
+			stdListView.Items.Add(new ListViewItem(new string[] { "Cruz", "Ben", "A", "03/15/2011" }));
 		}
 
 		void Click(int nColumn)
@@ -55,6 +55,15 @@ namespace om.Tests
 			Assert.Equal("Amy Ben Cole", Column(1));
 			Click(1);
 			Assert.Equal("Cole Ben Amy", Column(1));
+		}
+
+		[Fact]
+		public void BirthDateColumn_SortsByDate()
+		{
+			NewList();
+
+			Click(3);
+			Assert.Equal("12/01/2009 01/09/2010 03/15/2011", Column(3));
 		}
 
 		[Fact]

@@ -177,6 +177,17 @@ namespace om.Tests
 		}
 
 		[Fact]
+		public void ColumnWidthsSetWhileTheListLaysOutAreNotKept()
+		{
+			UserDoc UserObj = FirstStart();
+			// StdList.LoadListColumns: the widths it sets fire ColumnWidthChanged for every column.
+			UserObj.Initialized = false;
+			UserObj.StdListViewSetColumn(UIStdListView.ColumnTwo, 60);
+			UserObj.Initialized = true;
+			Assert.Equal(150, UserObj.StdListViewGetColumn(UIStdListView.ColumnTwo));
+		}
+
+		[Fact]
 		public void PhoneNumberFormatsNorthAmericanNumbers()
 		{
 			Assert.Equal("(212) 555-0123", new PhoneNumber("212.555.0123", true).ToString());
