@@ -80,10 +80,10 @@ namespace om {
                 e.Graphics.DrawString(activeFilterLB.Items[e.Index].ToString(), new Font(this.Font.Name, this.Font.Size, this.Font.Style), new SolidBrush(SystemColors.WindowText), e.Bounds);
             }
 
-            // While the mouse is over the list or it has focus, the item being painted drives the
-            // panes; otherwise they follow the last item drawn as selected. nIndex is always 0
-            // here, so the -1 branch never runs.
-            if(bListFocus) {
+            // While the mouse is over the list or it has focus, the selected item being painted
+            // drives the panes; otherwise they follow the last item drawn as selected. nIndex is
+            // always 0 here, so the -1 branch never runs.
+            if(bListFocus && e.Index == activeFilterLB.SelectedIndex) {
                 nIndex = e.Index;
             } else if(nIndex == -1) {
                 nIndex = 0;

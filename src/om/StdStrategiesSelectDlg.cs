@@ -142,9 +142,9 @@ namespace om
                                       e.Bounds);
             }
 
-            //  when the list box has focus, show the description of the item
+            //  when the list box has focus, show the description of the selected item
             //
-            if (bListFocus == true) { nIndex = e.Index; }
+            if (bListFocus == true && e.Index == this.selectListLB.SelectedIndex) { nIndex = e.Index; }
             else if (nIndex == -1) { nIndex = 0; }
             else { nIndex = nSelectedIndex; }
 
