@@ -1130,8 +1130,8 @@ namespace lanvofen
 			Regex RegExPeriod = new Regex(@"\.");
 			Regex RegExQuery1 = new Regex(@"\?");
 			Regex RegExNewline = new Regex(@"\n");
-			Regex RegExEGPeriod1 = new Regex(@"e.g.");
-			Regex RegExIEPeriod1 = new Regex(@"i.e.");
+			Regex RegExEGPeriod1 = new Regex(@"e\.g\.");
+			Regex RegExIEPeriod1 = new Regex(@"i\.e\.");
 			Regex RegExSpacePeriod = new Regex(@"\.\s");
 
 			string strWord = string.Empty;
@@ -1196,8 +1196,6 @@ namespace lanvofen
 						}
 						else
 						{
-							// The "e.g." and "i.e." patterns are regexes, so each unescaped "."
-							// matches any character; "eagle" is split the same as "e.g.".
 							saDot = RegExEGPeriod1.Split(strProcess);
 							if (saDot.Length > 1)
 							{

@@ -1652,7 +1652,7 @@ private void userListToolStripMenuItem_Click(object sender, EventArgs e) {
       // A null or hidden form counts as closed, so the caller builds a new one.
       if ((frm != null) && (frm.Visible)) {
          bOpen = true;
-         frm.BringToFront();
+         frm.Activate();
       }
       return bOpen;
    }

@@ -113,6 +113,7 @@ namespace om
                 // This collapses the right group's height plus a 10px gap: 158 + 10 = 168.
                 PositionCommentButtons(acuityRightEyeGB);
             }
+            funcCommentsRTB.Text = StdObj.GetParagraphsAsString(SI.FuncAcuityComments);
 
             // left eye
             if (bivLeft == BIVision.VisualAcuity)
@@ -133,8 +134,6 @@ namespace om
                 funcAcuityLeftDistanceGlassesTB.AccessibleName = AppObj.LabelFilter(funcAcuityLeftDistanceGlassesLabel);
                 PositionLabel(funcAcuityLeftDistanceGlassesLabel, funcAcuityLeftDistanceGlassesTB);
                 funcAcuityLeftDistanceGlassesTB.Text = StdObj.GetText(SI.FuncAcuityLeftDistanceGlasses);
-                // comments field will only get activated if there is a LE test
-                funcCommentsRTB.Text = StdObj.GetParagraphsAsString(SI.FuncAcuityComments);
                 return;
             }
             else

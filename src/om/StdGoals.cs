@@ -265,7 +265,7 @@ namespace om
             StdEditTemplateDlg edtplt = new StdEditTemplateDlg();
             edtplt.Owner = this;
             edtplt.Icon = this.Icon;
-            edtplt.EditTitle = BaseObj.GoalsHeadingXml(BIGoalsHeading.ThisYear);
+            edtplt.EditTitle = BaseObj.GoalsHeadingText(BIGoalsHeading.ThisYear);
             edtplt.EditTexTemplate = StdObj.GetParagraphsAsString(SI.GoalsIntro);
             edtplt.EditDescription = "Edit " +
                 BaseObj.GoalsHeadingText(BIGoalsHeading.ThisYear);

@@ -64,8 +64,8 @@ public partial class StdIntroPhotoDlg : Form
                 // before LoadPhoto runs.
                 UserObj.SetText(UI.PictureCaption, string.Empty);
             }
-            LoadPhoto();                    // Process the photo if it exists.
         }
+        LoadPhoto();                        // Set the photo type choice, with or without a photo.
         StdObj.Initialized = true;
     } // End method LoadData
 //********************************************************************

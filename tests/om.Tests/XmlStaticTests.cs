@@ -67,5 +67,15 @@ namespace om.Tests
 			Assert.Equal("<p><span>Note: </span><span>see #FirstName#. </span><span>Who? </span><span>You.</span></p>",
 				new XmlStatic().StringToParagraphs("Note: see #FirstName#. Who? You.", true));
 		}
+
+		[Fact]
+		public void StringToParagraphs_KeepsOnePeriodAfterAWordLikeIE()
+		{
+			TestEnv.Init();
+
+			// "ime." is not "i.e.": the sentence keeps its one period.
+			Assert.Equal("<p><span>Call any time.</span></p>",
+				new XmlStatic().StringToParagraphs("Call any time.", true));
+		}
 	}
 }
