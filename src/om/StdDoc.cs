@@ -63,13 +63,14 @@ namespace om
 		/// </summary>
 		public bool LoadData(string strUser)
 		{
+			string strFile = FileName(strUser);
 			strUserID = strUser;
 			StdXml = new XmlDocument();
 			xStudent = null;
 			bChanged = false;
 			bModified = false;
 
-			if (!AppObj.FileExists(FileName(strUser), false) || !XmlObj.LoadXml(StdXml, FileName(strUser)))
+			if (!AppObj.FileExists(strFile, false) || !XmlObj.LoadXml(StdXml, strFile))
 			{
 				StdXml.LoadXml("<om_student_data version=\"1\"/>");
 			}
@@ -362,7 +363,8 @@ namespace om
 		public int StudentListDeleteCount(string strUser)
 		{
 			XmlDocument xDoc = new XmlDocument();
-			if (AppObj.FileExists(FileName(strUser), false) && XmlObj.LoadXml(xDoc, FileName(strUser)))
+			string strFile = FileName(strUser);
+			if (AppObj.FileExists(strFile, false) && XmlObj.LoadXml(xDoc, strFile))
 			{
 				return Students(xDoc).Count;
 			}
@@ -407,7 +409,7 @@ namespace om
 				case SI.Version:
 					return "1";
 				case SI.TitleDate:
-					return DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+					return AppObj.DateBeforeNow(0);
 				case SI.EyeDiagramInclude:
 				case SI.EyeDiagramColor:
 					return "true";

@@ -46,12 +46,12 @@ namespace om
         /// </summary>
         private void StdFunctioningOptionsDlg_Load(object sender, EventArgs e)
         {
-            this.Text = this.Text + " - " + Title;
+            this.Text = this.Text + " - " + strTitle;
 
-            optionRB1.Text = RadioLabelOne;
-            optionRB1.AccessibleName = RadioLabelOne;
-            optionRB2.Text = RadioLabelTwo;
-            optionRB2.AccessibleName = RadioLabelTwo;
+            optionRB1.Text = strRadioLabelOne;
+            optionRB1.AccessibleName = strRadioLabelOne;
+            optionRB2.Text = strRadioLabelTwo;
+            optionRB2.AccessibleName = strRadioLabelTwo;
 
             switch (RadioOption)
             {
@@ -84,19 +84,16 @@ namespace om
 
         public string Title
         {
-            get { return strTitle; }
             set { strTitle = value; }
         }
 
         public string RadioLabelOne
         {
-            get { return strRadioLabelOne; }
             set { strRadioLabelOne = value; }
         }
 
         public string RadioLabelTwo
         {
-            get { return strRadioLabelTwo; }
             set { strRadioLabelTwo = value; }
         }
 

@@ -45,7 +45,7 @@ namespace om.Tests
 		}
 
 		[Fact]
-		public void HeadingLists_HaveTextAndMarkupForEachHeading()
+		public void HeadingItemAndOptionLists_HaveAnEntryForEachValue()
 		{
 			TestEnv.Init();
 			BaseDoc baseObj = TestEnv.Base;
@@ -61,14 +61,6 @@ namespace om.Tests
 			AssertEach<BIGoalsHeading>(bigh => baseObj.GoalsHeadingText(bigh) + baseObj.GoalsHeadingXml(bigh));
 			AssertEach<BISkillHeading>(bish => baseObj.SkillHeadingText(bish) + baseObj.SkillHeadingXml(bish));
 			AssertEach<BIContactHeading>(bich => baseObj.ContactHeadings(bich));
-		}
-
-		[Fact]
-		public void ItemAndOptionLists_HaveAnEntryForEachValue()
-		{
-			TestEnv.Init();
-			BaseDoc baseObj = TestEnv.Base;
-
 			AssertEach<BIIntroCert>(biic => baseObj.InstructorCertText(biic));
 			AssertEach<BIEyeOptions>(bieo => baseObj.EyeConditionOptionText(bieo));
 			AssertEach<BIVision>(biv => baseObj.FunctionVisionDefinitionText(biv) +

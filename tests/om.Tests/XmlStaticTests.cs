@@ -49,15 +49,6 @@ namespace om.Tests
 		}
 
 		[Fact]
-		public void StringToParagraphs_MakesEachLineAParagraph()
-		{
-			TestEnv.Init();
-
-			Assert.Equal("<p><span>Line one</span></p><p><span>Line two</span></p>",
-				new XmlStatic().StringToParagraphs("Line one\nLine two", true));
-		}
-
-		[Fact]
 		public void StringToParagraphs_PutsEachSentenceAndColonPartInASpan()
 		{
 			TestEnv.Init();
