@@ -816,8 +816,9 @@ public class MainFormOM : System.Windows.Forms.Form {
       ShowWindow(ScrID.Overview);
       SetWindowStatusText("Instructor Sign In");
 
-      // The sign-in dialog comes after the overview window, so the overview sits behind it.
-      ShowSignInDlg();         // start with sign in dialog
+      // The sign-in dialog comes after the overview window, so the overview sits behind it. It
+      // is posted, since Load runs before the main window appears.
+      BeginInvoke(new MethodInvoker(ShowSignInDlg));         // start with sign in dialog
 
       // safety first - saved at exit , timeout, or closing
       bModified = false;        // for title modified flag (asterisk)
