@@ -766,14 +766,14 @@ namespace lanvofen
 		}
 
 		/// <summary>
-		/// 0 image, 1 image and text, 2 text.
+		/// 0 image, 1 text, 2 image and text, the codes WebStyleZoomDlg writes.
 		/// </summary>
 		public void ToolBarBtnStyle(ToolStripButton btn, int nStyle)
 		{
 			if (nStyle == 1)
-				btn.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-			else if (nStyle == 2)
 				btn.DisplayStyle = ToolStripItemDisplayStyle.Text;
+			else if (nStyle == 2)
+				btn.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
 			else
 				btn.DisplayStyle = ToolStripItemDisplayStyle.Image;
 		}

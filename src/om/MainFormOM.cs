@@ -841,9 +841,9 @@ public class MainFormOM : System.Windows.Forms.Form {
    }
 
    private void ModifiedTimerHandler(object obj, EventArgs e) {
-      // The modified marker is only kept for screens whose index is above 14; on lower screens the
-      // title is left as it is.
-      if ((int)scrWindowIndex > 14) {
+      // The modified marker is only kept for the student screens, whose caption is the student
+      // title; on the overview topics the title is left as it is.
+      if ((scrWindowIndex >= ScrID.StudentList) && (scrWindowIndex <= ScrID.FamilyBooklet)) {
          // The title is rewritten only when the combined student and user modified state flips,
          // not on every tick.
          if (bModified != (StdObj.Modified || UserObj.Modified)) {

@@ -265,10 +265,10 @@ namespace om
             StdEditTemplateDlg edtplt = new StdEditTemplateDlg();
             edtplt.Owner = this;
             edtplt.Icon = this.Icon;
-            edtplt.EditTitle = BaseObj.GoalsHeadingText(BIGoalsHeading.ThisYear);
+            edtplt.EditTitle = AppObj.HashSubstitute(BaseObj.GoalsHeadingText(BIGoalsHeading.ThisYear));
             edtplt.EditTexTemplate = StdObj.GetParagraphsAsString(SI.GoalsIntro);
             edtplt.EditDescription = "Edit " +
-                BaseObj.GoalsHeadingText(BIGoalsHeading.ThisYear);
+                AppObj.HashSubstitute(BaseObj.GoalsHeadingText(BIGoalsHeading.ThisYear));
             edtplt.FilterBlanks = true;
 
             // A cancelled dialog leaves the stored introduction and the view unchanged.

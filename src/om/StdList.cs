@@ -170,15 +170,16 @@ namespace om
 			{
 				for (int nStdList = 0; nStdList < nListCount; nStdList++)
 				{
-					AddListItem(strID[nStdList], strLast[nStdList], strFirst[nStdList], strMiddle[nStdList], strBirthDate[nStdList]);
+					ListViewItem hItem = AddListItem(strID[nStdList], strLast[nStdList], strFirst[nStdList], strMiddle[nStdList], strBirthDate[nStdList]);
 
 					// Only the item whose ID matches the current student is selected. If no ID
 					// matches, nothing is selected, and the list disables itself when the current
-					// student is the blank record.
+					// student is the blank record. The item itself is selected, since the sorter
+					// may have placed it at another index.
 					if (strID[nStdList] == StdObj.StudentID)
 					{
-						stdListView.SelectedIndices.Add(nStdList);
-						stdListView.EnsureVisible(nStdList);
+						hItem.Selected = true;
+						hItem.EnsureVisible();
 					}
 				}
 

@@ -103,6 +103,7 @@ namespace om
             this.stdBirthDateMTB.ResetOnPrompt = false;
             this.stdBirthDateMTB.ResetOnSpace = false;
             this.stdBirthDateMTB.TextMaskFormat = System.Windows.Forms.MaskFormat.IncludePromptAndLiterals;
+            this.stdBirthDateMTB.Leave += new System.EventHandler(this.stdBirthDateMTB_Leave);
             //
             // okBtn
             //

@@ -195,6 +195,7 @@ namespace om
             // Initialized stays false while the list, check box and selection are filled, and is
             // set true only after all of them are in place.
             UserObj.Initialized = false;
+            strUserStart = UserObj.LastLogin;
             userComboBox.Items.Clear();
             userComboBox.Items.AddRange(UserObj.GetUserIDListStr());
             // The check box is inverted against the stored flag: checked means the system account

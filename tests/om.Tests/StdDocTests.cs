@@ -38,7 +38,7 @@ namespace om.Tests
 		/// <summary>
 		/// The student list's info dialog returning OK, for Add or Update.
 		/// </summary>
-		private static string EnterStudent(StdDoc StdObj, bool bAdd, string strLast, string strFirst)
+		internal static string EnterStudent(StdDoc StdObj, bool bAdd, string strLast, string strFirst)
 		{
 			string strID;
 			if (bAdd)
@@ -67,7 +67,7 @@ namespace om.Tests
 			return strID;
 		}
 
-		private static StdDoc NewStudent()
+		internal static StdDoc NewStudent()
 		{
 			StdDoc StdObj = SignInNewUser(NewUser());
 			EnterStudent(StdObj, false, "Lee", "Ann");

@@ -67,6 +67,25 @@ namespace om.Tests
 		}
 
 		[Fact]
+		public void ReloadAfterSort_SelectsTheCurrentStudent()
+		{
+			// The file holds Lee, Brown and Cruz, with Cruz current; sorted, Cruz is second.
+			StdDoc StdObj = StdDocTests.NewStudent();
+			StdDocTests.EnterStudent(StdObj, true, "Brown", "Amy");
+			string strID = StdDocTests.EnterStudent(StdObj, true, "Cruz", "Ben");
+
+			NewList();
+			typeof(StdList).GetField("StdObj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(stdList, StdObj);
+			// Without the main window, the selection handler is taken off and the selection read.
+			stdListView.SelectedIndexChanged -= (System.EventHandler)System.Delegate.CreateDelegate(typeof(System.EventHandler), stdList, "stdListView_SelectedIndexChanged");
+			Click(0);
+			typeof(StdList).GetMethod("LoadStdList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(stdList, null);
+
+			Assert.Equal("Brown Cruz Lee", Column(0));
+			Assert.Equal(strID, ((ListViewItem)Assert.Single(stdListView.SelectedItems)).Name);
+		}
+
+		[Fact]
 		public void CtrlFive_SortsByAMissingColumnWithoutError()
 		{
 			NewList();
