@@ -1381,9 +1381,10 @@ private void userListToolStripMenuItem_Click(object sender, EventArgs e) {
       }
       if (UserObj.ShowNameCertDlg(this, true) == DialogResult.OK) {
          UserObj.LoadXslt();
-         // The introduction and contact screens are refreshed in place. Any other screen is shown
-         // again so it picks up the new details.
-         if (scrWindowIndex == ScrID.BookletIntroduction)
+         // The introduction and contact screens are refreshed in place while open. Any other
+         // screen, the introduction closed above among them, is shown again so it picks up the
+         // new details.
+         if ((scrWindowIndex == ScrID.BookletIntroduction) && UpdateForm(stdIntro))
             stdIntro.IntroReviewUpdate();
          else  if (scrWindowIndex == ScrID.ContactForm)
             stdContact.ContactReviewUpdate();

@@ -210,6 +210,7 @@ private void printBtn_Click(object sender, System.EventArgs e)
         // Topic content is written only now, because before the document completes there is no
         // element to write into.
         OverviewReviewUpdate();
+        reloadTimer.Tick -= new EventHandler(ReloadTimerHandler);
         reloadTimer.Tick += new EventHandler(ReloadTimerHandler);
         // The 5 ms interval pushes the refresh to a later pass of the message loop, after the
         // browser has handled the F5 key itself.

@@ -155,6 +155,7 @@ namespace om
 
                 // work around for a redraw problem: F5 starts
                 // a short timer that rewrites the page content
+                reloadTimer.Tick -= new EventHandler(ReloadTimerHandler);
                 reloadTimer.Tick += new EventHandler(ReloadTimerHandler);
                 // A 5 ms interval. The timer is only started by F5 in the pane.
                 reloadTimer.Interval = 5;			
@@ -190,6 +191,7 @@ namespace om
 
             if(eDlg.ShowDialog() == DialogResult.OK)
                 strText = eDlg.EditText;
+            eDlg.Dispose();
 
             return eDlg.DialogResult;
         }

@@ -149,6 +149,7 @@ namespace om
             activeReviewWB.AllowNavigation = false;
             WebObj.DocumentComplete_Event();
             ActivitiesReviewUpdate();
+            reloadTimer.Tick -= new EventHandler( ReloadTimerHandler );
             reloadTimer.Tick += new EventHandler( ReloadTimerHandler );
             // The interval is in milliseconds, so the refresh after F5 runs almost at once, after
             // the browser has handled the key.

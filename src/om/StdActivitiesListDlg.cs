@@ -72,12 +72,12 @@ namespace om {
             e.DrawBackground();
 
             if((e.State & DrawItemState.Selected) == DrawItemState.Selected) {
-                e.Graphics.DrawString(activeFilterLB.Items[e.Index].ToString(), new Font(this.Font.Name, this.Font.Size, this.Font.Style), new SolidBrush(SystemColors.HighlightText), e.Bounds);
+                e.Graphics.DrawString(activeFilterLB.Items[e.Index].ToString(), this.Font, SystemBrushes.HighlightText, e.Bounds);
                 // Remembers the selected row so the panes can fall back to it once the mouse or
                 // focus leaves the list.
                 nSelectedIndex = e.Index;
             } else {
-                e.Graphics.DrawString(activeFilterLB.Items[e.Index].ToString(), new Font(this.Font.Name, this.Font.Size, this.Font.Style), new SolidBrush(SystemColors.WindowText), e.Bounds);
+                e.Graphics.DrawString(activeFilterLB.Items[e.Index].ToString(), this.Font, SystemBrushes.WindowText, e.Bounds);
             }
 
             // While the mouse is over the list or it has focus, the selected item being painted

@@ -91,6 +91,7 @@ namespace om {
             addDisReviewWB.AllowNavigation = false;
             WebObj.DocumentComplete_Event();
             AddDisReviewUpdate();
+            reloadTimer.Tick -= new EventHandler(ReloadTimerHandler);
             reloadTimer.Tick += new EventHandler(ReloadTimerHandler);
             reloadTimer.Interval = 5;
         }

@@ -145,6 +145,7 @@ namespace om {
             // The booklet HTML is injected only after the page has finished loading, because
             // strDivName must exist in the document to receive it.
             BookletReviewUpdate();
+            reloadTimer.Tick -= new EventHandler(ReloadTimerHandler);
             reloadTimer.Tick += new EventHandler(ReloadTimerHandler);
             // The 10 ms delay makes the rebuild run after the browser has handled F5 itself, so
             // the booklet content is written into the reloaded page.

@@ -144,6 +144,7 @@ namespace om
       // to write into.
       EyeConditionReviewUpdate();
       // Reloading forces page size to current size.
+      reloadTimer.Tick -= new EventHandler(ReloadTimerHandler);
       reloadTimer.Tick += new EventHandler(ReloadTimerHandler);
       // Interval of 5 ms: the refill runs just after the F5 reload has begun, so the div is filled
       // again with the current list.

@@ -63,6 +63,7 @@ namespace om
             resources.ApplyResources(this.conListBox, "conListBox");
             this.conListBox.Name = "conListBox";
             this.conListBox.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.conListBox_DrawItem);
+            this.conListBox.SelectedIndexChanged += new System.EventHandler(this.conEyeConditionLB_SelectedIndexChanged);
             this.conListBox.Leave += new System.EventHandler(this.conListBox_Leave);
             this.conListBox.Enter += new System.EventHandler(this.conListBox_Enter);
             this.conListBox.MouseEnter += new System.EventHandler(this.conListBox_MouseEnter);

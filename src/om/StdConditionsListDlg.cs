@@ -12,6 +12,10 @@ namespace om
         BaseDoc BaseObj;
 
         int nSelectedIndex;
+        /// <summary>
+        /// The condition the eye option and picture choices belong to; -1 before the first.
+        /// </summary>
+        int nChoiceIndex = -1;
         bool bListFocus;
 
         string strEyeConditionName = string.Empty;
@@ -61,14 +65,27 @@ namespace om
             conListBox.SelectedIndex = 0;
         }
 
+        /// <summary>
+        /// A newly selected condition starts with no eye option and its picture ticked, so a stale
+        /// choice does not carry over from the condition before.
+        /// </summary>
         private void conEyeConditionLB_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // A click on the selected condition can raise the event again; its choices stay.
+            if (conListBox.SelectedIndex == nChoiceIndex) return;
+            nChoiceIndex = conListBox.SelectedIndex;
+
+            eyeOptionRB1.Checked = false;
+            eyeOptionRB2.Checked = false;
+            eyeOptionRB3.Checked = false;
+            eyeOptionRB4.Checked = false;
+            conEyePicCB.Checked = true;
         }
 
         /// <summary>
         /// The list is owner-drawn (OwnerDrawFixed). Drawing an item also refreshes the
-        /// description, the eye option buttons and the picture panel, so these follow whichever
-        /// item was painted last.
+        /// description, the eye option buttons and the picture panel, from the item last painted
+        /// as selected.
         /// </summary>
         private void conListBox_DrawItem(object sender, DrawItemEventArgs e)
         {
@@ -81,8 +98,8 @@ namespace om
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
                 e.Graphics.DrawString(conListBox.Items[e.Index].ToString(),
-                    new Font(this.Font.Name, this.Font.Size, this.Font.Style),
-                    new SolidBrush(SystemColors.HighlightText),
+                    this.Font,
+                    SystemBrushes.HighlightText,
                     e.Bounds);
                 // Remembers the last item painted as selected. The description and eye group below
                 // are looked up from this index.
@@ -91,8 +108,8 @@ namespace om
             else
             {
                 e.Graphics.DrawString(conListBox.Items[e.Index].ToString(),
-                                new Font(this.Font.Name, this.Font.Size, this.Font.Style),
-                                new SolidBrush(SystemColors.WindowText),
+                                this.Font,
+                                SystemBrushes.WindowText,
                                 e.Bounds);
             }
 
@@ -123,7 +140,7 @@ namespace om
                     EyeGroup(BaseObj.EyeConditionGroup(e.Index));
                 }
             }
-            EyeShowPicture(e.Index);
+            EyeShowPicture(nSelectedIndex);
         }
 
         /// <summary>
@@ -195,9 +212,6 @@ namespace om
                     conEyeGB.Show();
                     break;
             }
-            // For any group above zero, the first button is unchecked after its text is set. This
-            // stops a stale choice from carrying over when the condition changes.
-            if (bieg > 0) eyeOptionRB1.Checked = false;
         }
 
         /// <summary>
@@ -217,7 +231,6 @@ namespace om
                 // still appear even then.
                 try { conEyePicBox.Load(AppObj.AppPath + BaseObj.EyeImagePath + strPictureName); }
                 catch (Exception ex) { AppObj.ShowMsg(AppObj.AppPath + BaseObj.EyeImagePath + strPictureName + " has " + ex.Message, this.Text); }
-                conEyePicCB.Checked = true;
                 conEyePicCB.Show();
             }
             else
@@ -288,8 +301,8 @@ namespace om
                     biEyeOption = BIEyeOptions.None;
                 }
 
-                // The picture name is recorded only while its checkbox is ticked. EyeShowPicture
-                // re-ticks the box each time a condition with a picture is drawn.
+                // The picture name is recorded only while its checkbox is ticked. The box is ticked
+                // again each time another condition is selected.
                 if (conEyePicCB.Checked)
                 {
                     strEyePictureName = BaseObj.EyeConditionPictureName(nIndex);

@@ -106,6 +106,7 @@ namespace om
 			
 			ContactReviewUpdate();
 
+			reloadTimer.Tick -= new EventHandler(ReloadTimerHandler);
 			reloadTimer.Tick += new EventHandler(ReloadTimerHandler);
 			reloadTimer.Interval = 5;
 		}

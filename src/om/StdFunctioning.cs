@@ -414,9 +414,9 @@ public class StdFunctioning : Form
         funcReviewWB.AllowNavigation = false;           // Keep web browser from navigating away.  All local updates only.
         WebObj.DocumentComplete_Event();                // Update web object to completed.
         FunctionReviewUpdate();
-        // This runs on every DocumentCompleted, so each extra completion would add another Tick
-        // handler and the reload would run once per handler. With AllowNavigation off, normally
-        // only one completion occurs.
+        // This runs on every DocumentCompleted, so the Tick handler is taken off before it is
+        // added, and the reload runs once per F5 however often the page completes.
+        reloadTimer.Tick -= new EventHandler(ReloadTimerHandler);
         reloadTimer.Tick += new EventHandler(ReloadTimerHandler); reloadTimer.Interval = 5;
     }
     // Static Web Page Changes ------------------------------------------------------------------
@@ -462,8 +462,9 @@ public class StdFunctioning : Form
             StdObj.SetInt(SI.FuncVisionLeftEye, (Int32)stdDlg.LeftEye);
             FunctionReviewUpdate();
         }
-        // Also set to defined because vision on either side has been defined as functioning.
-        if (!StdObj.GetBoolean(SI.FuncVisionFlag))
+        // Once the dialog is accepted, vision is also set to defined, because vision on either
+        // side has been defined as functioning.
+        if ((stdDlg.DialogResult == DialogResult.OK) && !StdObj.GetBoolean(SI.FuncVisionFlag))
         {
             StdObj.SetBoolean(SI.FuncVisionFlag, true);
             FunctionReviewUpdate();

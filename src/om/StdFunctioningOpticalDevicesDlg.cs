@@ -78,6 +78,7 @@ namespace om
                 strDeviceNames = dlg.DeviceNames;
             }
             dr = dlg.DialogResult;
+            dlg.Dispose();
             return dr;
         }
 

@@ -146,8 +146,9 @@ namespace om
             GoalsReviewUpdate();
 
             // The Tick handler is attached only once the page has finished loading, so an F5
-            // pressed before then starts a timer with no handler. Each further DocumentCompleted
-            // would attach the handler again.
+            // pressed before then starts a timer with no handler. It is taken off first, so a
+            // further DocumentCompleted does not attach it twice.
+            reloadTimer.Tick -= ReloadTimerHandler;
             reloadTimer.Tick += ReloadTimerHandler;
             // The 5 ms interval runs the refill on a later pass of the message loop rather than
             // inside the key event. This lets the browser finish its own handling of F5 before the

@@ -134,6 +134,7 @@ namespace om
 			
 			IntroReviewUpdate();
 
+			reloadTimer.Tick -= new EventHandler(ReloadTimerHandler);
 			reloadTimer.Tick += new EventHandler(ReloadTimerHandler);
             // Interval of 5 ms, which makes a short delay after F5.
             reloadTimer.Interval = 5;

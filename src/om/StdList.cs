@@ -115,9 +115,8 @@ namespace om
 
 		private void LoadListColumns()
 		{
-			// UserObj.Initialized is false while widths are assigned, and the ColumnWidthChanged
-			// events that fire meanwhile still write each new width back through
-			// StdListViewSetColumn.
+			// UserObj.Initialized is false while widths are assigned, so the ColumnWidthChanged
+			// events that fire meanwhile reach StdListViewSetColumn, which keeps none of them.
 			UserObj.Initialized = false;
 
 			ListView.ColumnHeaderCollection columns = stdListView.Columns;

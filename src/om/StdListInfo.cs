@@ -202,7 +202,7 @@ namespace om
                 String strLastName = stdLastNameTB.Text.Trim();
                 String strFirstName = stdFirstNameTB.Text.Trim();
 
-                if (strLastName == string.Empty && strFirstName == string.Empty)
+                if (strLastName == string.Empty || strFirstName == string.Empty)
                 {
                     AppObj.ShowMsg("First and last name required.", Text);
                     e.Cancel = true;

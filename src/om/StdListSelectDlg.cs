@@ -77,15 +77,15 @@ namespace om
 				// Item text is read from sNameList instead of Items, so the array must stay in
 				// step with the list contents while the dialog is open.
 				e.Graphics.DrawString(sNameList[e.Index],
-					new Font(Font.Name, Font.Size, Font.Style),
-					new SolidBrush(SystemColors.HighlightText), e.Bounds);
+					Font,
+					SystemBrushes.HighlightText, e.Bounds);
 				// The last item drawn in the selected state is recorded as the current selection.
 				nSelectedIndex = e.Index;
 			}
 			else
 				e.Graphics.DrawString(sNameList[e.Index],
-					new Font(Font.Name, Font.Size, Font.Style),
-					new SolidBrush(SystemColors.WindowText), e.Bounds);
+					Font,
+					SystemBrushes.WindowText, e.Bounds);
 
 			if (bListFocus)
 			{

@@ -104,6 +104,7 @@ namespace om
             SkillConceptsReviewUpdate();
             // F5 in the browser reloads the page and drops the injected HTML. The timer refills
             // mainDiv shortly after the reload.
+            reloadTimer.Tick -= new EventHandler(ReloadTimerHandler);
             reloadTimer.Tick += new EventHandler(ReloadTimerHandler);
             // Interval is in milliseconds, so the refill runs about 5 ms after F5.
             reloadTimer.Interval = 5;

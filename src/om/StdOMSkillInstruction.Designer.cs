@@ -86,6 +86,7 @@ namespace om
             instructionReviewWB.AllowNavigation = false;
             WebObj.DocumentComplete_Event();
             SkillInstructionReviewUpdate();
+            reloadTimer.Tick -= new EventHandler(ReloadTimerHandler);
             reloadTimer.Tick += new EventHandler(ReloadTimerHandler);
             reloadTimer.Interval = 5;
         }

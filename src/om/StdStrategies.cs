@@ -264,8 +264,9 @@ namespace om
       stratReviewWB.AllowNavigation = false;
       WebObj.DocumentComplete_Event();
       StrategiesReviewUpdate();
-      // This runs on each DocumentCompleted, and every run adds another Tick handler. The 5 ms
+      // This runs on each DocumentCompleted, and every run replaces the Tick handler. The 5 ms
       // interval only defers the work until after the key is handled.
+      reloadTimer.Tick -= new EventHandler(ReloadTimerHandler);
       reloadTimer.Tick += new EventHandler(ReloadTimerHandler);
       reloadTimer.Interval = 5;
     }

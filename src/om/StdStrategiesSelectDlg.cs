@@ -123,10 +123,8 @@ namespace om
                 // Selected rows draw from sNameList and other rows draw from Items. Both are the
                 // same only while Items holds exactly sNameList.
                 e.Graphics.DrawString(sNameList[e.Index],
-                                      new System.Drawing.Font(this.Font.Name,
-                                                              this.Font.Size,
-                                                              this.Font.Style),
-                                      new System.Drawing.SolidBrush(System.Drawing.SystemColors.HighlightText),
+                                      this.Font,
+                                      System.Drawing.SystemBrushes.HighlightText,
                                       e.Bounds);
                 // This records the selection that is shown when the pointer and keyboard focus are
                 // both outside the list.
@@ -135,10 +133,8 @@ namespace om
             else
             {
                 e.Graphics.DrawString(this.selectListLB.Items[e.Index].ToString(),
-                                      new System.Drawing.Font(this.Font.Name,
-                                                              this.Font.Size,
-                                                              this.Font.Style),
-                                      new System.Drawing.SolidBrush(System.Drawing.SystemColors.WindowText),
+                                      this.Font,
+                                      System.Drawing.SystemBrushes.WindowText,
                                       e.Bounds);
             }
 

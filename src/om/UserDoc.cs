@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -222,7 +223,7 @@ namespace om
 			{
 			XmlNode xNode = XmlObj.CreateNodeAttrs(UserXml, UserXml.DocumentElement, sUserAttr);
 			XmlObj.AttrText(xNode, sUserAttr[(int) UIUser.Name], strUserID);
-			XmlObj.AttrText(xNode, sUserAttr[(int) UIUser.Password], strPassword);
+			XmlObj.AttrText(xNode, sUserAttr[(int) UIUser.Password], PWHash(strPassword));
 			xNode.InnerXml = strUserDefault;
 			if (bAdmin)
 				{
@@ -314,7 +315,8 @@ namespace om
 			}
 
 
-	// passwords: kept as typed, since the sign-in dialog compares them as typed
+	// passwords: kept as "pbkdf2:salt:hash" (a salted PBKDF2 hash in base 64), empty for none; a
+	// value without that prefix is an older password kept as typed
 
 		public string GetUserPW(XmlNode xNode)
 			{
@@ -323,7 +325,48 @@ namespace om
 
 		public void SetPWByIndex(int nIndex, string strPassword)
 			{
-			SetAttr(GetUserNodeList().Item(nIndex), sUserAttr[(int) UIUser.Password], strPassword);
+			SetAttr(GetUserNodeList().Item(nIndex), sUserAttr[(int) UIUser.Password], PWHash(strPassword));
+			}
+
+		/// <summary>
+		/// The sign-in check. An older password kept as typed is stored hashed once it matches.
+		/// </summary>
+		public bool UserPWMatches(XmlNode xNode, string strTyped)
+			{
+			string strStored = GetUserPW(xNode);
+			string[] sParts = strStored.Split(':');
+			if ((sParts.Length == 3) && (sParts[0] == "pbkdf2"))
+				{
+				return(PWHash(strTyped, Convert.FromBase64String(sParts[1])) == strStored);
+				}
+			if (strStored != strTyped)
+				{
+				return(false);
+				}
+			SetAttr(xNode, sUserAttr[(int) UIUser.Password], PWHash(strTyped));
+			return(true);
+			}
+
+		private string PWHash(string strPassword)
+			{
+			if (strPassword == string.Empty)
+				{
+				return(string.Empty);
+				}
+			byte[] bSalt = new byte[16];
+			using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
+				{
+				rng.GetBytes(bSalt);
+				}
+			return(PWHash(strPassword, bSalt));
+			}
+
+		private string PWHash(string strPassword, byte[] bSalt)
+			{
+			using (Rfc2898DeriveBytes kdf = new Rfc2898DeriveBytes(strPassword, bSalt, 10000, HashAlgorithmName.SHA256))
+				{
+				return("pbkdf2:" + Convert.ToBase64String(bSalt) + ":" + Convert.ToBase64String(kdf.GetBytes(32)));
+				}
 			}
 
 		public string GetChallengeQuestion(string strUserID)
@@ -523,7 +566,7 @@ namespace om
 			dlg.ChallengePhrase = GetChallengePhrase(strUserID);
 			if (dlg.ShowDialog(AppObj.Wnd) == DialogResult.OK)
 				{
-				SetAttr(xNode, sUserAttr[(int) UIUser.Password], dlg.Password);
+				SetAttr(xNode, sUserAttr[(int) UIUser.Password], PWHash(dlg.Password));
 				SetAttr(xNode, sUserAttr[(int) UIUser.Prase], dlg.ChallengeQuestion);
 				SetAttr(xNode, sUserAttr[(int) UIUser.Response], dlg.ChallengePhrase);
 				}

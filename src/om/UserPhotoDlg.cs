@@ -131,16 +131,22 @@ namespace om
                 if(AppObj.FileExists(AppObj.UserDataFolder + strFileName, false))
                 {
                     // The image is redrawn into a new scaled bitmap and the original is disposed,
-                    // so the picture box never holds the loaded file open.
-                    Image img = System.Drawing.Image.FromFile(AppObj.UserDataFolder + strFileName);
+                    // so the picture box never holds the loaded file open. A file that is no
+                    // picture is reported and leaves the box empty.
+                    Image img = null;
+                    try { img = System.Drawing.Image.FromFile(AppObj.UserDataFolder + strFileName); }
+                    catch (Exception) { AppObj.ShowMsg(strFileName + " is not a picture that can be shown.", Text); }
 
-                    Size size =AppObj.ImageScaleDimensions(img.Width, img.Height,
-                        pictureBox.Width, pictureBox.Height);
+                    if(img != null)
+                    {
+                        Size size =AppObj.ImageScaleDimensions(img.Width, img.Height,
+                            pictureBox.Width, pictureBox.Height);
 
-                    Bitmap bmp = new Bitmap(img, new Size(size.Width, size.Height));
-                    img.Dispose();
+                        Bitmap bmp = new Bitmap(img, new Size(size.Width, size.Height));
+                        img.Dispose();
                     
-                    pictureBox.Image = bmp;
+                        pictureBox.Image = bmp;
+                    }
 
                     picRemoveBtn.Enabled = true;
                     picCaptionTB.Enabled = true;

@@ -286,10 +286,9 @@ namespace om
         {
             Confirmed = false;
 
-            String strPW1 = GetPasswordFromList();
             String strPW2 = passWordTB.Text;
 
-            if (strPW1 == strPW2)
+            if (UserObj.UserPWMatches(UserObj.GetUserNodeList().Item(userList.SelectedIndex), strPW2))
             {
                 Confirmed = true;
                 Text = "Passwoerd successful.";

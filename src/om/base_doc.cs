@@ -312,9 +312,9 @@ public bool LoadData()
         {
         // The lists are built asynchronously on a thread-pool thread, so this method returns
         // before they are filled. Callers must wait for Initialized to become true before reading
-        // any list.
+        // any list. EndInvoke passes a failure on to the program's unhandled exception handler.
         MethodInvoker miLoadBaseLists = new MethodInvoker(this.LoadLists);
-        miLoadBaseLists.BeginInvoke(null, null);
+        miLoadBaseLists.BeginInvoke(new AsyncCallback(miLoadBaseLists.EndInvoke), null);
     }
     else
         {

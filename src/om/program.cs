@@ -85,9 +85,9 @@ namespace om
 
 		private static bool IsAlreadyRunning()
 			{
-			// The mutex name comes from a type GUID, which is the same in every copy of the
-			// program, so all copies compete for one name.
-			String strLoc = Assembly.GetExecutingAssembly().GetType().GUID.ToString();
+			// The mutex name comes from the GUID of this program's own Program type, which is the
+			// same in every copy of the program, so all copies compete for one name.
+			String strLoc = typeof(Program).GUID.ToString();
 			bool createdNew = false;
 			try
 				{

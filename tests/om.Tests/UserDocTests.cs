@@ -53,7 +53,7 @@ namespace om.Tests
 		/// </summary>
 		private static bool SignIn(UserDoc UserObj, int nIndex, string strTyped)
 		{
-			if (UserObj.GetUserPW(UserObj.GetUserNodeList().Item(nIndex)) != strTyped)
+			if (!UserObj.UserPWMatches(UserObj.GetUserNodeList().Item(nIndex), strTyped))
 				return false;
 			UserObj.LastUserID = UserObj.GetUserIDListStr()[nIndex];
 			UserObj.LastLogin = UserObj.LastUserID;
@@ -73,6 +73,8 @@ namespace om.Tests
 			Assert.True(UserObj.IsAdmin);
 
 			UserObj.SetPWByIndex(0, "Oak tree 7");
+			// The user file keeps a salted hash, not the password.
+			Assert.DoesNotContain("Oak tree 7", UserObj.GetUserPW(UserObj.GetUserNodeList().Item(0)));
 			Assert.False(SignIn(UserObj, 0, ""));
 			Assert.False(SignIn(UserObj, 0, "oak tree 7"));
 			Assert.True(SignIn(UserObj, 0, "Oak tree 7"));
@@ -96,6 +98,10 @@ namespace om.Tests
 			// UserChallengeDlg compares the phrase exactly; on a match the sign-in dialog clears
 			// the password.
 			Assert.False(SignIn(UserObj, 0, ""));
+			// A password an older file kept as typed still signs in, and is hashed from then on.
+			Assert.True(SignIn(UserObj, 0, "Oak tree 7"));
+			Assert.NotEqual("Oak tree 7", UserObj.GetUserPW(UserObj.GetUserNodeList().Item(0)));
+			Assert.True(SignIn(UserObj, 0, "Oak tree 7"));
 			Assert.Equal("Rex", UserObj.GetChallengePhrase("ann"));
 			UserObj.SetPWByIndex(0, string.Empty);
 			Assert.True(SignIn(UserObj, 0, ""));
