@@ -4,6 +4,7 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Windows.Forms;
 using System.IO;
+using System.Security;
 using System.Text.RegularExpressions;
 
 namespace lanvofen
@@ -270,7 +271,7 @@ namespace lanvofen
 			string strValue = string.Empty;
 			if (xNode != null)
 			{
-				strValue = xNode.Attributes.GetNamedItem(strAttrName).InnerText;
+				strValue = AttrText(xNode, strAttrName);
 			}
 			return strValue;
 		}
@@ -709,7 +710,7 @@ namespace lanvofen
                     {
                     	for (int i = 0; i < nAttrCount; i++)
                     	{
-                    		strXml = strXml + " " + xTree.Attributes.Item(i).Name + "=\"" + xTree.Attributes.Item(i).InnerText + "\"";
+                    		strXml = strXml + " " + xTree.Attributes.Item(i).OuterXml;
                     	}
                     }
 					strXml = strXml + ">";
@@ -756,7 +757,7 @@ namespace lanvofen
 					strXml = strXml + "<" + xTree.Name ;
 					for (int i = 0; i < xTree.Attributes.Count; i++)
 					{
-						strXml = strXml + " " + xTree.Attributes.Item(i).Name + "=\"" + xTree.Attributes.Item(i).InnerText + "\"";
+						strXml = strXml + " " + xTree.Attributes.Item(i).OuterXml;
 					}
 					strXml = strXml + "/>";
 				}
@@ -796,9 +797,7 @@ namespace lanvofen
 					strXml = strXml + "<dirdata>\n";
 					for (int i = 0; i <= aoFiles.GetUpperBound(0); i++)
 					{
-						// File names are put into the XML unescaped, so a name with "&" or "<"
-						// makes LoadXmlStr fail and the method returns false.
-						strXml = strXml + "<diritem>" + aoFiles.GetValue(i).ToString() + "</diritem>\n";
+						strXml = strXml + "<diritem>" + SecurityElement.Escape(aoFiles.GetValue(i).ToString()) + "</diritem>\n";
 					}
 					strXml = strXml + "</dirdata>";
 					bFiles = LoadXmlStr(xmlDoc, strXml);
@@ -821,6 +820,7 @@ namespace lanvofen
 			bool bFolders = false;
 			bool bAdd;
 			string strXml = string.Empty;
+			string strFile = string.Empty;
 			
 			// The last character of strRootPath is always removed, so the caller must pass a path
 			// with a trailing separator; an empty string throws before the try.
@@ -842,11 +842,9 @@ namespace lanvofen
 						FileInfo[] aoFiles;
 						aoFiles = objFiles.GetFiles();
 
-						// GetUpperBound is Count-1, so folders with fewer than two files are
-						// skipped, and the loop below never looks at the last file.
-						if (aoFiles.GetUpperBound(0) > 0)
+						if (aoFiles.GetUpperBound(0) >= 0)
 						{
-							for (int i = 0; i < aoFiles.GetUpperBound(0); i++)
+							for (int i = 0; i <= aoFiles.GetUpperBound(0); i++)
 							{
 								if (AppObj.FileExt(aoFiles.GetValue(i).ToString()) == strExt)
 								{
@@ -854,17 +852,16 @@ namespace lanvofen
 									{
 										bAdd = bDocFolder;
 									}
-									// Setting i to the upper bound ends the loop after the first
-									// file with the matching extension.
+									// The matching file is kept for the listing; setting i to the
+									// upper bound ends the loop after it.
+									strFile = aoFiles.GetValue(i).ToString();
 									i = aoFiles.GetUpperBound(0);
 								}
 								if (bAdd == bDocFolder)
 								{
 									strXml = strXml + "<diritem>";
-									strXml = strXml + "<folder>" + objFiles.Name + "</folder>";
-									// The filename written is always the first file in the folder,
-									// not the one that matched.
-									strXml = strXml + "<filename>" + aoFiles.GetValue(0) + "</filename>";
+									strXml = strXml + "<folder>" + SecurityElement.Escape(objFiles.Name) + "</folder>";
+									strXml = strXml + "<filename>" + SecurityElement.Escape(strFile) + "</filename>";
 									strXml = strXml + "</diritem>\n";
 								}
 							}
@@ -1161,9 +1158,9 @@ namespace lanvofen
 				strWord = strXml;
 			}
 			string[] saDot;
-			// nLast is non-negative only when the last character is a period; an empty strWord
-			// would pass -1 as start index, which String.IndexOf rejects.
-			int nLast = strWord.IndexOf(".", strWord.Length -1);
+			// nLast is non-negative only when the last character is a period; an empty strWord,
+			// as from an empty div, is searched from 0 and gives -1.
+			int nLast = strWord.IndexOf(".", Math.Max(strWord.Length - 1, 0));
 			bool bLastDot = (nLast == -1) ? false : true;
             string strProcess = string.Empty;
             // Splitting on ". " consumes the period and the space; the loop below puts ". " back
