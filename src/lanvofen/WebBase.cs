@@ -125,6 +125,12 @@ namespace lanvofen
 		private int nAppearance;
 		[DllImport("wininet.dll")] 
 		private static extern bool InternetGetConnectedState(out int Description, int ReservedValue); 
+		[ComImport, Guid("B722BCCB-4E68-101B-A2BC-00AA00404770"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+		private interface IOleCommandTarget
+		{
+			void QueryStatus(ref Guid pguidCmdGroup, uint cCmds, IntPtr prgCmds, IntPtr pCmdText);
+			void Exec(ref Guid pguidCmdGroup, uint nCmdID, uint nCmdExecOpt, ref object pvaIn, ref object pvaOut);
+		}
 		
 
 		/// <summary>
@@ -274,12 +280,12 @@ namespace lanvofen
 					// handlers.
 					if (strType == "text" || strType == "password")
 					{
-						dispObj.SetAttribute("select", "true");
+						dispObj.InvokeMember("select");
 					}
 				}
 				if (strTag == "textarea")
 				{
-					dispObj.SetAttribute("select", "true");
+					dispObj.InvokeMember("select");
 				}
 			}
 		}
@@ -421,9 +427,9 @@ namespace lanvofen
 					if (dispObj.TagName.ToLower() == "input")
 					{
 						string	strType = dispObj.GetAttribute("type").ToLower();
-						// Only "checked" or "radio" types are set; the value is written as "True"
+						// Only "checkbox" or "radio" types are set; the value is written as "True"
 						// or "False".
-						if (strType == "checked" || strType == "radio")
+						if (strType == "checkbox" || strType == "radio")
 						{
 							dispObj.SetAttribute("checked", bState.ToString());
 						}
@@ -439,8 +445,8 @@ namespace lanvofen
 
 			if (dispObj != null)
 			{
-				// Returns "" for an element with no child elements, even if it holds plain text.
-				if (dispObj.Children.Count > 0)
+				// Returns "" when the element has no inner HTML at all.
+				if (dispObj.InnerHtml != null)
 				{
 					strRetVal = dispObj.InnerHtml;
 				}
@@ -469,7 +475,7 @@ namespace lanvofen
 
 		public System.Windows.Forms.HtmlElementCollection GetNamedElements(string strName)
 		{
-			return this.HtmlDoc.GetElementsByTagName(strName);
+			return this.HtmlDoc.All.GetElementsByName(strName);
 		}
 
 		public int GetNamedCount(string strName)
@@ -703,7 +709,7 @@ namespace lanvofen
 
 		/// <summary>
 		/// Gives each element found for strId an accessKey from LabelText, counting from 0. Where
-		/// the next sibling is a div, its own text is set to that label.
+		/// the next sibling is a div, that div's text is set to the label.
 		/// </summary>
 		public void LabelList(string strId, int nLabelType)
 		{
@@ -717,10 +723,9 @@ namespace lanvofen
 				{
 					hNode.SetAttribute("accessKey", this.LabelText(nLabelType, i, false));
 					labelObj = hNode.NextSibling;
-					// TagName is compared as returned, without lowering case.
-					if (labelObj != null && labelObj.TagName == "div")
+					if (labelObj != null && labelObj.TagName.ToLower() == "div")
 					{
-						hNode.InnerText = this.LabelText(nLabelType, i, false);
+						labelObj.InnerText = this.LabelText(nLabelType, i, false);
 					}
 					i++;
 				}
@@ -784,21 +789,19 @@ namespace lanvofen
 				if (strType == "checkbox")
 				{
 					strRetVal = GetElementText(hNode.Id.ToString() + "Label");
-					if (hNode.GetAttribute("checked") == "true")
+					if (hNode.GetAttribute("checked").ToLower() == "true")
 					{
-						// Assignment replaces the label text just read, so the result holds only
-						// the state.
-						strRetVal = "checked. ";
+						strRetVal = strRetVal + "checked. ";
 					}
 					else
 					{
-						strRetVal = "not checked. ";
+						strRetVal = strRetVal + "not checked. ";
 					}
 				}
 				if (strType == "radio")
 				{
-					// Radio groups are looked up through GetNamedElements with the element id,
-					// which searches by tag name.
+					// Radio groups are looked up through GetNamedElements with the element id as
+					// the group name.
 					System.Windows.Forms.HtmlElementCollection	list = this.GetNamedElements(hNode.Id);
 					System.Windows.Forms.HtmlElement			labelObj = null;
 					foreach (System.Windows.Forms.HtmlElement groupObj in list)
@@ -875,8 +878,7 @@ namespace lanvofen
 				{
 					foreach (System.Windows.Forms.HtmlElement nodeObj in list)
 					{
-						// Each cell overwrites the last, so only the final td or th text remains.
-						strRetVal = nodeObj.InnerText + " ";
+						strRetVal = strRetVal + nodeObj.InnerText + " ";
 					}
 				}
 				else
@@ -886,7 +888,7 @@ namespace lanvofen
 					{
 						foreach (System.Windows.Forms.HtmlElement nodeObj in list)
 						{
-							strRetVal = nodeObj.InnerText + " ";
+							strRetVal = strRetVal + nodeObj.InnerText + " ";
 						}
 					}
 				}
@@ -949,8 +951,8 @@ namespace lanvofen
 						strRetVal = strRetVal + hNode.Parent.InnerText;
 					}
 				}
-				// This else runs for every tag other than select, including input, so it
-				// overwrites what the input branches built with the "Label" element's text.
+				// For every tag other than select, the "Label" element's text is used when the
+				// input branches above built no text.
 				if (strTag == "select")
 				{
 					if (hNode.GetAttribute("title") != string.Empty)
@@ -958,7 +960,7 @@ namespace lanvofen
 						strRetVal = hNode.GetAttribute("title");
 					}
 				}
-				else
+				else if (strRetVal == string.Empty)
 				{
 					// need to get the proper label...
 					strTranslated = this.GetElementText(hNode.Id.ToString() + "Label");
@@ -1229,9 +1231,7 @@ namespace lanvofen
 			this.AppObj.KeyUserSetData(strIntlScript3Key, strIntlScriptsFontSizeData, this.PrintIntlScriptsFontSize);
 			if (this.AppObj.IsIEVersionAbove7())
 			{
-				// The private value name receives the main font size value, not
-				// PrintIntlScriptsFontSizePrivate.
-				this.AppObj.KeyUserSetData(strIntlScript3Key, strIntlScriptsFontSizePrivateData, this.PrintIntlScriptsFontSize);
+				this.AppObj.KeyUserSetData(strIntlScript3Key, strIntlScriptsFontSizePrivateData, this.PrintIntlScriptsFontSizePrivate);
 			}
 		}
 
@@ -1254,9 +1254,7 @@ namespace lanvofen
 			this.PrintIntlScriptsFontSize = this.AppObj.KeyUserData(strIntlScript3Key, strIntlScriptsFontSizeData);
 			if (this.AppObj.IsIEVersionAbove7())
 			{
-				// Above IE 7 this overwrites the font size just read with the private value;
-				// PrintIntlScriptsFontSizePrivate itself is not set here.
-				this.PrintIntlScriptsFontSize = this.AppObj.KeyUserData(strIntlScript3Key, strIntlScriptsFontSizePrivateData);
+				this.PrintIntlScriptsFontSizePrivate = this.AppObj.KeyUserData(strIntlScript3Key, strIntlScriptsFontSizePrivateData);
 			}
 		}
 
@@ -1345,7 +1343,14 @@ namespace lanvofen
 
 		public void FindText()
 		{
-			this.webBrowser1.GoSearch();
+			// Opens the browser's own Find dialog on the shown page (command group
+			// CGID_IWebBrowser, command 1 = Find).
+			if (this.Ready)
+			{
+				Guid guidCmdGroup = new Guid("ED016940-BD5B-11CF-BA4E-00C04FD70816");
+				object objNone = null;
+				((IOleCommandTarget)this.HtmlDoc.DomDocument).Exec(ref guidCmdGroup, 1, 0, ref objNone, ref objNone);
+			}
 		}
 
 		/// <summary>
