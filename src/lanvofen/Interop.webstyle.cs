@@ -2,6 +2,7 @@ namespace lanvofen
 {
     using System;
     using System.Drawing;
+    using System.Globalization;
     using System.Windows.Forms;
 
     public class WebStyle : WebBase
@@ -99,6 +100,8 @@ namespace lanvofen
                 FontStyle = FontStyleToHtml(dlg.Font.Italic);
                 FontWeight = FontWeightToHtml(dlg.Font.Bold);
             }
+            hoverNoteFont.Dispose();
+            dlg.Dispose();
             return res;
         }
         #endregion Font     
@@ -106,10 +109,12 @@ namespace lanvofen
         #region Theme
         public DialogResult ShowThemeDlg()
         {
-            WebStyleThemeDlg dlgTheme = new WebStyleThemeDlg();
-            dlgTheme.WebClass = this;
-            dlgTheme.ShowDialog(AppObj.Wnd);
-            return dlgTheme.DialogResult;
+            using (WebStyleThemeDlg dlgTheme = new WebStyleThemeDlg())
+            {
+                dlgTheme.WebClass = this;
+                dlgTheme.ShowDialog(AppObj.Wnd);
+                return dlgTheme.DialogResult;
+            }
         }
         #endregion Theme
 
@@ -176,12 +181,14 @@ namespace lanvofen
 
         public DialogResult ZoomShowOptionsDlg(Form frm)
         {
-            WebStyleZoomDlg dlgZoom = new WebStyleZoomDlg();
-            dlgZoom.Owner = frm;
-            dlgZoom.Icon = frm.Icon;
-            dlgZoom.WebClass = this;
-            dlgZoom.ShowDialog();
-            return dlgZoom.DialogResult;
+            using (WebStyleZoomDlg dlgZoom = new WebStyleZoomDlg())
+            {
+                dlgZoom.Owner = frm;
+                dlgZoom.Icon = frm.Icon;
+                dlgZoom.WebClass = this;
+                dlgZoom.ShowDialog();
+                return dlgZoom.DialogResult;
+            }
         }
         #endregion Zoom
 
@@ -351,7 +358,7 @@ namespace lanvofen
         {
             try
             {
-                HtmlDoc.Body.Style = "zoom: " + ZoomLevel.ToString("0.0") + "; ";
+                HtmlDoc.Body.Style = "zoom: " + ZoomLevel.ToString("0.0", CultureInfo.InvariantCulture) + "; ";
             }
             catch (Exception) { }
         }
@@ -381,7 +388,7 @@ namespace lanvofen
             {
                 HtmlElementCollection AllTags = HtmlDoc.GetElementsByTagName(sTagArray[i]);
                 dFontSize = FontSize * dFontArray[i];
-                sTagFontSize = "font-size: " + dFontSize.ToString("0.0") + "pt; ";
+                sTagFontSize = "font-size: " + dFontSize.ToString("0.0", CultureInfo.InvariantCulture) + "pt; ";
                 foreach (HtmlElement AllTag in AllTags)
                 {
                     strStyleTo = AllTag.Style;
@@ -399,10 +406,10 @@ namespace lanvofen
             strStyle = "background-color: " + Background + "; ";
             strStyle = strStyle + "color: " + Foreground + "; ";
             strStyle = strStyle + "font-family: " + FontFamily + "; ";
-            strStyle = strStyle + "font-size: " + FontSize.ToString("0.0") + "pt; ";
+            strStyle = strStyle + "font-size: " + FontSize.ToString("0.0", CultureInfo.InvariantCulture) + "pt; ";
             strStyle = strStyle + "font-style: " + FontStyle + "; ";
             strStyle = strStyle + "font-weight: " + FontWeight + "; ";
-            strStyle = strStyle + "zoom: " + ZoomLevel.ToString("0.0") + "; ";
+            strStyle = strStyle + "zoom: " + ZoomLevel.ToString("0.0", CultureInfo.InvariantCulture) + "; ";
             return strStyle;
         }
 

@@ -4,6 +4,7 @@ namespace lanvofen
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;
+    using System.Globalization;
     using System.Text;
     using System.Windows.Forms;
 
@@ -219,6 +220,7 @@ namespace lanvofen
         private void LoadData()
         {
             zoomShowBarCB.Checked = WebObj.ZoomBarShow;
+            ShowActiveOptions();
             zoomBarLargeCB.Checked = WebObj.ZoomBarButtonLarge;
 
             // Style codes 0, 1 and 2 pair with zoomTSBtnRB1, RB2 and RB3, the same codes the radio
@@ -249,9 +251,8 @@ namespace lanvofen
             // and 1.51. The first matching item wins.
             for (i = 0; i < zoomIncListBox.Items.Count; i++)
             {
-                // double.Parse uses the current culture, so each item text must parse under it or
-                // this throws FormatException.
-                double value = double.Parse(zoomIncListBox.Items[i].ToString());
+                // The item texts are invariant decimals such as "0.10", whatever the current culture.
+                double value = double.Parse(zoomIncListBox.Items[i].ToString(), CultureInfo.InvariantCulture);
                 double itemMin = value - .01;
                 double itemMax = value + .01;
 
@@ -282,6 +283,7 @@ namespace lanvofen
                 LoadTimer.Tick += new EventHandler(LoadTimerHandler);
                 // The interval is in milliseconds, one second here.
                 LoadTimer.Interval = 1000;
+                LoadTimer.Start();
                 
             }
         }
@@ -328,7 +330,7 @@ namespace lanvofen
                 // The index and the factor parsed from the same item are saved together, so the
                 // two stay in step.
                 WebObj.ZoomBarScaleIndex = zoomIncListBox.SelectedIndex;
-                WebObj.ZoomFactor = double.Parse(zoomIncListBox.Items[zoomIncListBox.SelectedIndex].ToString());
+                WebObj.ZoomFactor = double.Parse(zoomIncListBox.Items[zoomIncListBox.SelectedIndex].ToString(), CultureInfo.InvariantCulture);
             }
 
             // Setting DialogResult is what the caller of ShowDialog reads to tell OK from Cancel.

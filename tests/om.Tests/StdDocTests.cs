@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using lanvofen;
 using Xunit;
 
@@ -397,6 +399,28 @@ namespace om.Tests
 			Assert.False(StdLoaded.BookletGetPrint(ScrID.ContactForm));
 			Assert.Equal(1.5, StdLoaded.WebZoomLevel);
 			Assert.Equal("Ann Lee", StdLoaded.StudentTitle());
+		}
+
+		[Fact]
+		public void BookletStyle_WritesItsNumbersAsCssUnderAnyCulture()
+		{
+			TestEnv.Init();
+			CultureInfo ciOld = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				// The booklet's font size and zoom level, as StdBooklet hands them to WebStyle.
+				WebStyle WebObj = new WebStyle();
+				WebObj.FontSize = 12.5f;
+				WebObj.ZoomLevel = 1.5;
+				string strStyle = WebObj.GetStyleAllString();
+				Assert.Contains("font-size: 12.5pt; ", strStyle);
+				Assert.Contains("zoom: 1.5; ", strStyle);
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = ciOld;
+			}
 		}
 	}
 }
