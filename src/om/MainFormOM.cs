@@ -783,8 +783,8 @@ public class MainFormOM : System.Windows.Forms.Form {
       WebObj.PrintGetSystemInfo();
       WebObj.PrintSetDefaultInfo();
 
-      checkForUpdatesToolStripMenuItem.Enabled = AppObj.IsNetworkConnection;
-      checkForUpdatesToolStripMenuItem.Enabled = AppObj.IsNetworkConnection;
+      checkForUpdatesToolStripMenuItem.Enabled &= AppObj.IsNetworkConnection;
+      checkForUpdatesToolStripMenuItem.Enabled &= AppObj.IsNetworkConnection;
 
       AseObj.CheckDemo(strDemoText);
       AseObj.UnloadAse();
@@ -868,7 +868,9 @@ public class MainFormOM : System.Windows.Forms.Form {
    private void NetworkChange_AvailabilityChanged(
       object sender, NetworkAvailabilityEventArgs e) {
       AppObj.IsNetworkConnection = e.IsAvailable;
-      checkForUpdatesToolStripMenuItem.Enabled = AppObj.IsNetworkConnection;
+      // Before Windows Vista the menu item stays limited to administrators.
+      checkForUpdatesToolStripMenuItem.Enabled = AppObj.IsNetworkConnection &&
+         (AppObj.WinVersionMajor >= 6 || AppObj.IsUserAdmin);
    }
 
    // ---------------------------------------------------------------------
@@ -1211,6 +1213,8 @@ public class MainFormOM : System.Windows.Forms.Form {
    /// change in system colours.
    /// </summary>
    private void MainFormOM_SystemColorsChanged(object sender, EventArgs e) {
+      pTickText.Dispose();
+      pTickHighlight.Dispose();
       pTickText = new Pen(System.Drawing.SystemBrushes.MenuText, 1);
       pTickHighlight = new Pen(System.Drawing.SystemBrushes.MenuHighlight, 1);
    }
@@ -1639,9 +1643,9 @@ private void userListToolStripMenuItem_Click(object sender, EventArgs e) {
    }
 
    public void CloseWindows() {
-      // With more than two children, every window except the student list and the booklet is
+      // With more than one child, every window except the student list and the booklet is
       // closed. Those two are kept by their form names.
-      if (MdiChildren.Length > 2) {
+      if (MdiChildren.Length > 1) {
          foreach (Form frm in MdiChildren) {
             if ((frm.Name != "StdList") && (frm.Name != "StdBooklet")) frm.Close();
          }

@@ -145,6 +145,7 @@ namespace om {
             if (editDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
                 strText = editDlg.EditText;
             }
+            editDlg.Dispose();
             return editDlg.DialogResult;
         }
 

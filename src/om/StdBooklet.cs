@@ -268,17 +268,15 @@ namespace om {
                         webBrowser1.Top = zoomToolStrip.Height + 2;
                         optionsBtn.Top = zoomToolStrip.Height + 20;
                     }
-                    // Example: ClientSize height 700, browser top 27, finish button height 23
-                    // gives a browser height of 700 - 27 - 23 - 32 = 618.
-                    webBrowser1.Height = ClientSize.Height - webBrowser1.Top - finishBtn.Height - 32;
                     zoomTSTextBox.Text = zoomLgTSTextBox.Text = WebObj.ZoomLevel.ToString("0.00");
                 } else {
                     AppObj.ToolBarShown(zoomToolStrip, false);
                     AppObj.ToolBarShown(zoomLgToolStrip, false);
-                    // With no toolbar, only the tops move and the browser height is left as it
-                    // was.
                     webBrowser1.Top = optionsBtn.Top = 20;
                 }
+                // Example: ClientSize height 700, browser top 27, finish button height 23
+                // gives a browser height of 700 - 27 - 23 - 32 = 618.
+                webBrowser1.Height = ClientSize.Height - webBrowser1.Top - finishBtn.Height - 32;
                 // The back button is placed relative to the finish button, so the finish button
                 // must be positioned first.
                 AppObj.PositionButtonRowRight(finishBtn);
@@ -347,6 +345,7 @@ namespace om {
                 ZoomSaveOptions();
                 ZoomSetButtonsBar();
             }
+            objFrm.Dispose();
             BookletReviewUpdate();
         }
 

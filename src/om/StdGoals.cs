@@ -248,6 +248,7 @@ namespace om
             {
                 strText = msDlg.EditText;
             }
+            msDlg.Dispose();
 
             // The caller saves the text only when this result is OK.
             return msDlg.DialogResult;
@@ -278,6 +279,7 @@ namespace om
                 StdObj.SetParagraphsAsXml(SI.GoalsIntro, edtplt.EditTexTemplate);
                 GoalsReviewUpdate(); 
             }
+            edtplt.Dispose();
         }
         /// <summary>
         /// Handles the Click event of the goalsBtn control.

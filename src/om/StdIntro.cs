@@ -203,6 +203,7 @@ namespace om
 				StdObj.SetParagraphsAsXml(SI.IntroGreetingText, dlg.EditTexTemplate);
 				IntroReviewUpdate();
 			}
+			dlg.Dispose();
 		}
 
 		private void pictureBtn_Click(object sender, System.EventArgs e)
@@ -217,6 +218,7 @@ namespace om
 			{
 				IntroReviewUpdate();
 			}
+			dlg.Dispose();
 		}
 		
 		/// <summary>
@@ -238,6 +240,7 @@ namespace om
 			{
 				strText = dlg.EditText;
 			}
+			dlg.Dispose();
 
 			return dlg.DialogResult;
 		}

@@ -159,6 +159,7 @@ public partial class StdIntroPhotoDlg : Form
                 // and the picture box size.
                 Bitmap imgScaled = new Bitmap(imgBase, new Size(szNewDim.Width, szNewDim.Height));
                 imgBase.Dispose();          // Release the file so it can be replaced or deleted later.
+                if (introPictureBox.Image != null) introPictureBox.Image.Dispose();
                 introPictureBox.Image = imgScaled;
             }
             else
@@ -210,10 +211,14 @@ public partial class StdIntroPhotoDlg : Form
     //
     private void userPhotoBtn_Click(object sender, EventArgs e)
     {
-        // Controls and the photo are reloaded only when the photo dialog returns OK.
+        // Controls and the photo are reloaded only when the photo dialog returns OK. The digital
+        // photo choice and the attachment text being edited are kept while a photo remains.
         if (UserObj.ShowPhotoDlg(this) == DialogResult.OK)
         {
+            string strAttachText = introPicAttachTextRTB.Text;
             LoadPhoto();
+            introPicAttachTextRTB.Text = strAttachText;
+            if (introPicRB2.Enabled) introPicRB2.Checked = true;
         }
     }
 

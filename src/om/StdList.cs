@@ -326,6 +326,7 @@ namespace om
 				mainFrm.StudentBlankDisableMenus();
 				Text = StdObj.StudentTitle();
 			}
+			stdListInfo.Dispose();
 
 			stdListView.Focus();
 		}

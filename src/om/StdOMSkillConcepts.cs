@@ -181,6 +181,7 @@ namespace om
 				 nRadioSelection = dlg.RadioSelection;
 				 strCommentText = dlg.CommentText;
 			 }
+			 dlg.Dispose();
 
 			 return dlg.DialogResult;
 		 }

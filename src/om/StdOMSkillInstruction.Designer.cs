@@ -151,6 +151,7 @@ namespace om
                 nRadioSelection = SkillOptionsDlg.RadioSelection;
                 strCommentText = SkillOptionsDlg.CommentText;
             }
+            SkillOptionsDlg.Dispose();
             return SkillOptionsDlg.DialogResult;
         }
 

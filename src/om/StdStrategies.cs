@@ -351,6 +351,7 @@ namespace om
       {
         nIndex = strategySelectionFrm.ListIndex;
       }
+      strategySelectionFrm.Dispose();
       // Returns the dialog's result even when it is not OK. The caller checks both this result and
       // the index.
       return strategySelectionFrm.DialogResult;
@@ -403,6 +404,7 @@ namespace om
           UserObj.StrategiesSetAdditionalList();
         }
       }
+      strategyEditFrm.Dispose();
     }
 
     private void stratRemoveBtn_Click(object sender, EventArgs e)
@@ -433,6 +435,7 @@ namespace om
       {
         nIndex = listSelectFrm.ListIndex;
       }
+      listSelectFrm.Dispose();
       return listSelectFrm.DialogResult;
     }
 

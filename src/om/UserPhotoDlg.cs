@@ -167,20 +167,21 @@ namespace om
         private void picImportBtn_Click(object sender, System.EventArgs e)
         {
             DialogResult dr = DialogResult.Yes;
-            // When a photo is already stored, replacing it must be confirmed first. Declining
-            // aborts the import. A stored name whose file is missing is cleared without asking.
-            if(UserObj.GetText(UI.PictureFileName) != string.Empty)
-                dr = PictureRemove(false);
+            OpenFileDialog opnDlg = new OpenFileDialog();
+            opnDlg.Title = "Import Picture";
+            opnDlg.Filter = "Pictures (*.jpg)|*.jpg|Images (*.gif)|*.gif|Show All (*.*)|*.*";
+            opnDlg.FilterIndex = 1;
+            opnDlg.InitialDirectory = UserObj.GetText(UI.PicturePathName);
 
-            if(dr == DialogResult.Yes)
+            if (opnDlg.ShowDialog(AppObj.Wnd) == System.Windows.Forms.DialogResult.OK)
             {
-                OpenFileDialog opnDlg = new OpenFileDialog();
-                opnDlg.Title = "Import Picture";
-                opnDlg.Filter = "Pictures (*.jpg)|*.jpg|Images (*.gif)|*.gif|Show All (*.*)|*.*";
-                opnDlg.FilterIndex = 1;
-                opnDlg.InitialDirectory = UserObj.GetText(UI.PicturePathName);
+                // When a photo is already stored, replacing it must be confirmed once the new one
+                // is picked. Declining aborts the import. A stored name whose file is missing is
+                // cleared without asking.
+                if(UserObj.GetText(UI.PictureFileName) != string.Empty)
+                    dr = PictureRemove(false);
 
-                if (opnDlg.ShowDialog(AppObj.Wnd) == System.Windows.Forms.DialogResult.OK)
+                if(dr == DialogResult.Yes)
                 {
 
                     string strPath = opnDlg.FileName;

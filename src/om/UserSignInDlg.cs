@@ -374,6 +374,7 @@ namespace om
                     forgotPWBtn.Enabled = false;
                     passWordTB.Focus();
                 }
+                dlg.Dispose();
             }
         }
 
