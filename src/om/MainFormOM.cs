@@ -391,7 +391,7 @@ public class MainFormOM : System.Windows.Forms.Form {
       // 
       this.toolStripMenuItem1.Name = "toolStripMenuItem1";
       resources.ApplyResources(this.toolStripMenuItem1, "toolStripMenuItem1");
-      this.toolStripMenuItem1.Paint += new System.Windows.Forms.PaintEventHandler(this.toolStripMenuItem1_Paint);
+      this.toolStripMenuItem1.Paint += new System.Windows.Forms.PaintEventHandler(this.instructionToolStripMenuItem_Paint);
       this.toolStripMenuItem1.Click += new System.EventHandler(this.instructionToolStripMenuItem_Click);
       // 
       // strategiesToolStripMenuItem
@@ -689,14 +689,13 @@ public class MainFormOM : System.Windows.Forms.Form {
       this.Font = new System.Drawing.Font(new FontFamily("Verdana"), 12);
 
       AppObj.mainFrm = this;
-      // The wrapped handle becomes the owner passed to every dialog shown through AppObj.Wnd.
-      IWin32Window     Wn = (IWin32Window) new LANVOFEN.IWnd(this.Handle);
       menuStrip1.AccessibleName = ("main menu");
       menuStrip2.AccessibleName = ("sign in menu");
 
       AppObj.HWnd = this.Handle;
-      AppObj.Wnd = Wn;
-      AppObj.Code = this.GetType().Namespace.ToString();
+      // The wrapped handle becomes the owner passed to every dialog shown through AppObj.Wnd.
+      AppObj.Wnd = new LANVOFEN.IWnd(this.Handle);
+      AppObj.Code = this.GetType().Namespace;
       this.Text = AppObj.AssemblyTitle;
       this.Update();
 
@@ -1030,14 +1029,12 @@ public class MainFormOM : System.Windows.Forms.Form {
       // edited for it.
       if (StdObj.StudentID == StdObj.StudentBlankID) bCommand = false;
 
-      // Index 1 depends on the designer order of save, save as, separator, exit. Reordering the
-      // File menu changes which item this hits.
-      fileToolStripMenuItem.DropDownItems[1].Enabled = bCommand;  // save as
+      saveAsToolStripMenuItem.Enabled = bCommand;
 
       // The cast holds because this dropdown contains only menu items and no separators.
-      foreach (ToolStripMenuItem subKm in contactToolStripMenuItem.DropDownItems) {
+      foreach (ToolStripMenuItem tsmiSection in contactToolStripMenuItem.DropDownItems) {
          // The first item, the student list, stays enabled so another student can still be chosen.
-         if (nCount > 0) subKm.Enabled = bCommand;
+         if (nCount > 0) tsmiSection.Enabled = bCommand;
          nCount++;
       }
    }
@@ -1431,7 +1428,7 @@ private void userListToolStripMenuItem_Click(object sender, EventArgs e) {
       if (scrWindowIndex == ScrID.OMSkillConcepts) DrawColorArrow(e);
    }
 
-   private void toolStripMenuItem1_Paint(object sender, PaintEventArgs e) {
+   private void instructionToolStripMenuItem_Paint(object sender, PaintEventArgs e) {
       if (scrWindowIndex == ScrID.OMSkillInstruction) DrawColorArrow(e);
    }
 
@@ -1510,14 +1507,14 @@ private void userListToolStripMenuItem_Click(object sender, EventArgs e) {
    public void ShowWindow(ScrID scrIndex) {
       // Indexes below 1 are navigation commands. Previous steps back one screen and any other
       // steps forward. A result below 1 wraps to the student list.
-      if ((int)scrIndex < 1) {
+      if (scrIndex < ScrID.StudentList) {
          if (scrIndex == ScrID.Previous ) {
             scrWindowIndex -= 1;
          }
          else {
             scrWindowIndex += 1;
          }
-         if ((int)scrWindowIndex < 1)
+         if (scrWindowIndex < ScrID.StudentList)
             scrWindowIndex = ScrID.StudentList;
       } else {
          scrWindowIndex = scrIndex;

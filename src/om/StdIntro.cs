@@ -191,12 +191,12 @@ namespace om
 		{
 			StdEditTemplateDlg dlg = new StdEditTemplateDlg();
 			dlg.Owner = this;
-			dlg.Icon = this.Icon = Icon;
+			dlg.Icon = this.Icon;
 
-			dlg.EditTitle = BaseObj.IntroHeadingXText(BIIntroHeading.Section);
+			dlg.EditTitle = BaseObj.IntroHeadingText(BIIntroHeading.Section);
 			
 			dlg.EditTexTemplate = StdObj.GetParagraphsAsString(SI.IntroGreetingText);
-			dlg.EditDescription = "Edit " + BaseObj.IntroHeadingXText(BIIntroHeading.Greeting);
+			dlg.EditDescription = "Edit " + BaseObj.IntroHeadingText(BIIntroHeading.Greeting);
 			dlg.FilterBlanks = true;
 			if(dlg.ShowDialog() == DialogResult.OK)
 			{
@@ -232,8 +232,8 @@ namespace om
 			dlg.Owner = this;
 			dlg.Icon = this.Icon;
 
-			dlg.TitleText = BaseObj.IntroHeadingXText(BIIntroHeading.Section);
-			dlg.LabelText = BaseObj.IntroHeadingXText(biihLabel);
+			dlg.TitleText = BaseObj.IntroHeadingText(BIIntroHeading.Section);
+			dlg.LabelText = BaseObj.IntroHeadingText(biihLabel);
 			dlg.EditText = strText;
 
 			if(dlg.ShowDialog() == DialogResult.OK)

@@ -613,7 +613,7 @@ public bool LoadData()
 			return(sIntroHeadingXml[(int) biih]);
 			}
 
-		public string IntroHeadingXText(BIIntroHeading biih)
+		public string IntroHeadingText(BIIntroHeading biih)
 			{
 			return(sIntroHeadingText[(int) biih]);
 			}

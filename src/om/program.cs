@@ -87,11 +87,11 @@ namespace om
 			{
 			// The mutex name comes from the GUID of this program's own Program type, which is the
 			// same in every copy of the program, so all copies compete for one name.
-			String strLoc = typeof(Program).GUID.ToString();
+			String strMutexName = typeof(Program).GUID.ToString();
 			bool createdNew = false;
 			try
 				{
-				mutex = new System.Threading.Mutex(true, strLoc, out createdNew);
+				mutex = new System.Threading.Mutex(true, strMutexName, out createdNew);
 				}
 			catch (UnauthorizedAccessException)
 				{
@@ -111,17 +111,17 @@ namespace om
 			IntPtr hWnd = IntPtr.Zero;
 			Process process = Process.GetCurrentProcess();
 			Process[] processes = Process.GetProcesses();
-			foreach (Process process1 in processes)
+			foreach (Process procOther in processes)
 				{
                 // Matches by process name only, ignoring case. The first other process with that
                 // name is chosen.
-                if (string.Equals(process1.ProcessName, process.ProcessName, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(procOther.ProcessName, process.ProcessName, StringComparison.OrdinalIgnoreCase))
 					{
-					if (process1.Id != process.Id)
+					if (procOther.Id != process.Id)
 						{
 						// A process with no visible main window gives IntPtr.Zero, so nothing is
 						// brought forward.
-						hWnd = process1.MainWindowHandle;
+						hWnd = procOther.MainWindowHandle;
 						break;
 						}
 					}

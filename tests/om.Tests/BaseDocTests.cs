@@ -52,7 +52,7 @@ namespace om.Tests
 
 			AssertEach<ScrID>(scr => baseObj.ScreennameItem(scr), 1);
 			AssertEach<BISharedHeadings>(bish => baseObj.SharedHeadingText(bish));
-			AssertEach<BIIntroHeading>(biih => baseObj.IntroHeadingXText(biih) + baseObj.IntroHeadingXml(biih));
+			AssertEach<BIIntroHeading>(biih => baseObj.IntroHeadingText(biih) + baseObj.IntroHeadingXml(biih));
 			AssertEach<BIAboutHeading>(biah => baseObj.AboutHeadingText(biah) + baseObj.AboutHeadingXml(biah));
 			AssertEach<BIEyeHeadings>(bieh => baseObj.EyeHeadingText(bieh) + baseObj.EyeHeadingXml(bieh));
 			AssertEach<BIFuncHeadings>(bifh => baseObj.FunctionHeadingText(bifh) + baseObj.FunctionHeadingXml(bifh));
