@@ -24,7 +24,7 @@ namespace om
         private lanvofen.RichTextBoxEx editTextRTB;
         private lanvofen.RichTextBoxEx editResultsRTB;
         
-        private string strEditType = string.Empty;
+        private string strEditDescription = string.Empty;
         private string strEditText = string.Empty;
         private bool bMouseOver = false;
         private bool bKeyFocus = false;
@@ -149,11 +149,11 @@ namespace om
         
         public string EditDescription
         {
-            get { return strEditType; }
+            get { return strEditDescription; }
             set 
             { 
-                strEditType = value;
-                this.editLabel.Text = strEditType;
+                strEditDescription = value;
+                this.editLabel.Text = strEditDescription;
             }
         }
 

@@ -117,7 +117,7 @@ namespace om
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Edit Text";
-			this.Load += new System.EventHandler(StdSkillOptiosDlg_Load);
+			this.Load += new System.EventHandler(StdEditTextDlg_Load);
 			this.ResumeLayout(false);
 
 		}
@@ -128,7 +128,7 @@ namespace om
 		/// shown. Line breaks in the title become spaces: title "Unit&lt;br /&gt;One" with label
 		/// "Notes" gives "Unit One - Notes".
 		/// </summary>
-		private void StdSkillOptiosDlg_Load(object sender, System.EventArgs e)
+		private void StdEditTextDlg_Load(object sender, System.EventArgs e)
 		{			
 			this.Text = strTitleText.Replace("<br />", " ") + " - " + strLabelText;
 			editTextRTB.AccessibleName = strLabelText;

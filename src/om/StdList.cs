@@ -119,7 +119,6 @@ namespace om
 			// events that fire meanwhile reach StdListViewSetColumn, which keeps none of them.
 			UserObj.Initialized = false;
 
-			ListView.ColumnHeaderCollection columns = stdListView.Columns;
 			int nWidth = stdListView.Width;
 			UIStdListView nUI = UIStdListView.ColumnOne;
 
@@ -127,7 +126,7 @@ namespace om
 			// what is left of the list width. With a 600 wide list and stored widths 150, 150 and
 			// 100, that column gets 200, and it can go negative if the stored widths add up to
 			// more than the list.
-			foreach (ColumnHeader hColumn in columns)
+			foreach (ColumnHeader hColumn in stdListView.Columns)
 			{
 				if (nUI < UIStdListView.MaxValue)
 				{
@@ -442,9 +441,7 @@ namespace om
 
 				if (fileDialog.ShowDialog(AppObj.Wnd) == DialogResult.OK)
 				{
-					string strLoadFile = fileDialog.FileName;
-
-					StdObj.StudentExport(strLoadFile);
+					StdObj.StudentExport(fileDialog.FileName);
 				}
 				else
 				{
@@ -491,13 +488,12 @@ namespace om
 
 		private void stdListView_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
 		{
-			ListView.ColumnHeaderCollection columns = stdListView.Columns;
 			// Each column maps to the UIStdListView slot at the same position, and only slots
 			// below MaxValue are stored. A column at or past MaxValue keeps its width only until
 			// LoadListColumns runs again.
 			UIStdListView nUI = UIStdListView.ColumnOne;
 
-			foreach (ColumnHeader hColumn in columns)
+			foreach (ColumnHeader hColumn in stdListView.Columns)
 			{
 				if (nUI < UIStdListView.MaxValue && UserObj.StdListViewGetColumn(nUI) != hColumn.Width)
 				{
@@ -538,11 +534,9 @@ namespace om
 
 			ListViewItem selectItem = null;
 
-			ListView.SelectedListViewItemCollection items = stdListView.SelectedItems;
-
 			// MultiSelect is false, so this loop finds at most one item. When nothing is selected,
 			// IndexOf(null) returns -1 and no scrolling happens.
-			foreach (ListViewItem item in items)
+			foreach (ListViewItem item in stdListView.SelectedItems)
 			{
 				selectItem = item;
 			}

@@ -41,7 +41,7 @@ namespace om
 		}
 
 		#region Form Initialization Contents
-		private void StdListRemoveDlg_Load(object sender, EventArgs e)
+		private void StdListSelectDlg_Load(object sender, EventArgs e)
 		{
 			Text = strTitle + " " + strListLabel;
 			selectListLabel.Text += strListLabel + ":";
@@ -220,7 +220,7 @@ namespace om
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterScreen;
 			Text = "List";
-			Load += new EventHandler(this.StdListRemoveDlg_Load);
+			Load += new EventHandler(this.StdListSelectDlg_Load);
 			ResumeLayout(false);
 			PerformLayout();
 

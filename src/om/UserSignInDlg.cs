@@ -144,7 +144,7 @@ namespace om
             this.ShowInTaskbar = false;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             this.Load += new System.EventHandler(this.UserSignIn_Load);
-            this.Activated += new System.EventHandler(this.UserLoginDlg_Activated);
+            this.Activated += new System.EventHandler(this.UserSignInDlg_Activated);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -217,7 +217,7 @@ namespace om
             bReady = true;
         }
 
-        private void UserLoginDlg_Activated(object sender, System.EventArgs e)
+        private void UserSignInDlg_Activated(object sender, System.EventArgs e)
         {
             passWordTB.Focus();
         }
@@ -286,9 +286,9 @@ namespace om
         {
             Confirmed = false;
 
-            String strPW2 = passWordTB.Text;
+            String strPW = passWordTB.Text;
 
-            if (UserObj.UserPWMatches(UserObj.GetUserNodeList().Item(userList.SelectedIndex), strPW2))
+            if (UserObj.UserPWMatches(UserObj.GetUserNodeList().Item(userList.SelectedIndex), strPW))
             {
                 Confirmed = true;
                 Text = "Passwoerd successful.";
@@ -321,7 +321,7 @@ namespace om
             }
             else
             {
-                if (strPW2 == string.Empty)
+                if (strPW == string.Empty)
                 {
                     AppObj.ShowMsg("Your password is required.", Name);
                 }

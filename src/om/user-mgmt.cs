@@ -178,8 +178,8 @@ namespace om
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
-            this.Load += new System.EventHandler(this.UserListDlg_Load);
-            this.Activated += new System.EventHandler(this.UserListDlg_Activated);
+            this.Load += new System.EventHandler(this.UserMgmtDlg_Load);
+            this.Activated += new System.EventHandler(this.UserMgmtDlg_Activated);
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
@@ -190,7 +190,7 @@ namespace om
 
         #region Event Handlers
 
-        private void UserListDlg_Load(object sender, System.EventArgs e)
+        private void UserMgmtDlg_Load(object sender, System.EventArgs e)
         {
             // Initialized stays false while the list, check box and selection are filled, and is
             // set true only after all of them are in place.
@@ -211,7 +211,7 @@ namespace om
             UserObj.Initialized = true;
         }
 
-        private void UserListDlg_Activated(object sender, EventArgs e)
+        private void UserMgmtDlg_Activated(object sender, EventArgs e)
         {
             userComboBox.Focus();
         }
@@ -264,23 +264,23 @@ namespace om
 
             // Selection is by item, so the text typed into the combo box does not choose which
             // user is deleted.
-            string strTmp = userComboBox.SelectedItem.ToString();
-            string strMsg = "Delete " + strTmp + " and all their information?";
-            int iSel = GetItemIndex(strTmp);
+            string strUserID = userComboBox.SelectedItem.ToString();
+            string strMsg = "Delete " + strUserID + " and all their information?";
+            int iSel = GetItemIndex(strUserID);
 
             //If anything in combobox, and not system user...
             if (iSel > 0)
             {
                 //Don't let them remove the current user
-                if (strTmp != UserObj.LastLogin)
+                if (strUserID != UserObj.LastLogin)
                 {
                     if (MessageBox.Show(AppObj.Wnd, strMsg, AppObj.AssemblyTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
                         //Remove the user file (& delete preferences)
-                        UserObj.UserSetInfo(strTmp, 1);
+                        UserObj.UserSetInfo(strUserID, 1);
                         bUserDeleted = true;
                         //Remove it from the combobox
-                        userComboBox.Items.Remove(strTmp);
+                        userComboBox.Items.Remove(strUserID);
                         toolStripStatusLabel1.Text = "User Deleted";
 
                         //Set back to original user in combobox
@@ -334,10 +334,9 @@ namespace om
         private int GetItemIndex(string strLogin)
         {
             //Return the index for the passed login
-            object oItem = strLogin;
             // IndexOf compares using string equality, so the match is case-sensitive and returns
             // -1 when no item matches.
-            return userComboBox.Items.IndexOf(oItem);
+            return userComboBox.Items.IndexOf(strLogin);
         }
         #endregion
 
@@ -370,7 +369,7 @@ namespace om
         private void useSystemIDCB_CheckedChanged(object sender, EventArgs e)
         {
             // Checked maps to UseSystemUser = false and unchecked to true, matching the inverted
-            // load in UserListDlg_Load.
+            // load in UserMgmtDlg_Load.
             if (useSystemIDCB.Checked)
                 UserObj.UseSystemUser = false;
             else
