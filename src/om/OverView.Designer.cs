@@ -58,7 +58,7 @@ namespace om
             this.helpOverviewWB.MinimumSize = new System.Drawing.Size(20, 20);
             this.helpOverviewWB.Name = "helpOverviewWB";
             this.helpOverviewWB.ScriptErrorsSuppressed = true;
-            this.helpOverviewWB.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.webBrowser1_PreviewKeyDown);
+            this.helpOverviewWB.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.helpOverviewWB_PreviewKeyDown);
             this.helpOverviewWB.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.helpOverviewWB_DocumentCompleted);
             // 
             // sampleOneBtn

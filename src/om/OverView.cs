@@ -218,7 +218,7 @@ private void printBtn_Click(object sender, System.EventArgs e)
     } // End method helpOverviewWB_DocumentCompleted
 //********************************************************************
         // Method to intercept an F5 press since the webBrowser control won't respond to F5.
-        private void webBrowser1_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        private void helpOverviewWB_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             if (e.KeyCode == Keys.F5)
             {
@@ -226,7 +226,7 @@ private void printBtn_Click(object sender, System.EventArgs e)
                 // single refresh.
                 reloadTimer.Start();
             }
-        } // End method webBrowser1_PreviewKeyDown
+        } // End method helpOverviewWB_PreviewKeyDown
 //********************************************************************
         // Method to call the tick event of the reloadTimer.
         private void ReloadTimerHandler(Object obj, EventArgs e)

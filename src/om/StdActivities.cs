@@ -121,11 +121,11 @@ namespace om
         {
             // Select, New, Adapt and Remove stay disabled until filter criteria have been saved
             // for this student once through the criteria dialog.
-            bool bFlag = StdObj.GetBoolean(SI.ActivitiesCriteriaFlag);
-            activeSelectListBtn.Enabled = bFlag;
-            activeNewBtn.Enabled = bFlag;
-            activeAdaptBtn.Enabled = bFlag;
-            activeRemoveBtn.Enabled = bFlag;
+            bool bCriteriaSet = StdObj.GetBoolean(SI.ActivitiesCriteriaFlag);
+            activeSelectListBtn.Enabled = bCriteriaSet;
+            activeNewBtn.Enabled = bCriteriaSet;
+            activeAdaptBtn.Enabled = bCriteriaSet;
+            activeRemoveBtn.Enabled = bCriteriaSet;
         }
         private void StdActivities_SizeChanged(object sender, EventArgs e)
         {
@@ -219,12 +219,12 @@ namespace om
                 // Walks the filter bits Home first, then 2, 4, 8 and so on up to 128; the next
                 // value, 256, ends the loop, so only eight bits are tested. A bit counts only when
                 // it is in both the student's filter and the library item's criteria.
-                for (CriteriaFilter c = CriteriaFilter.Home; (int)c <= 128; c = (CriteriaFilter)System.Math.Pow(2, nPow++))
+                for (CriteriaFilter c = CriteriaFilter.Home; c <= CriteriaFilter.NineToT; c = (CriteriaFilter)System.Math.Pow(2, nPow++))
                 {
                     if ((nFilter & (int)c) > 0)
                     {
-                        CriteriaFilter n = (CriteriaFilter)(nUserFilter & (int)c);
-                        switch (n)
+                        CriteriaFilter cfMatch = (CriteriaFilter)(nUserFilter & (int)c);
+                        switch (cfMatch)
                         {
                             case CriteriaFilter.None:
                                 break;
@@ -310,7 +310,7 @@ namespace om
         {
             ShowActivityEditDlg( BISharedHeadings.New, string.Empty, string.Empty, string.Empty );
         }
-        private void activeCustomizeBtn_Click(object sender, EventArgs e)
+        private void activeAdaptBtn_Click(object sender, EventArgs e)
         {
             // Stays -1 unless the selection dialog returns OK with a valid index.
             int nIndex = -1;
@@ -447,7 +447,7 @@ namespace om
             resources.ApplyResources(this.activeAdaptBtn, "activeAdaptBtn");
             this.activeAdaptBtn.Name = "activeAdaptBtn";
             this.activeAdaptBtn.UseVisualStyleBackColor = true;
-            this.activeAdaptBtn.Click += new System.EventHandler(this.activeCustomizeBtn_Click);
+            this.activeAdaptBtn.Click += new System.EventHandler(this.activeAdaptBtn_Click);
             // 
             // activeRemoveBtn
             // 

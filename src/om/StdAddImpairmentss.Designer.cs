@@ -91,8 +91,8 @@ namespace om {
             this.ShowInTaskbar = false;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.StdAddDisabilities_Load);
-            this.SizeChanged += new System.EventHandler(this.StdGoals_SizeChanged);
-            this.Activated += new System.EventHandler(this.StdGoals_Activated);
+            this.SizeChanged += new System.EventHandler(this.StdAddImpairmentss_SizeChanged);
+            this.Activated += new System.EventHandler(this.StdAddImpairmentss_Activated);
             this.ResumeLayout(false);
 
         }

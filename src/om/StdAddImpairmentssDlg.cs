@@ -55,7 +55,7 @@ namespace om {
         }
 
         #region Event Handlers
-        private void StdGoals_Activated(object sender, EventArgs e) {
+        private void StdAddImpairmentss_Activated(object sender, EventArgs e) {
             SetMainUI();
         }
         #endregion
@@ -117,7 +117,7 @@ namespace om {
         /// Order matters: each button is placed beside the one placed before it, and the browser is
         /// sized last from the final button positions.
         /// </summary>
-        private void StdGoals_SizeChanged(object sender, EventArgs e) {
+        private void StdAddImpairmentss_SizeChanged(object sender, EventArgs e) {
             AppObj.PositionButtonRowRight(nextBtn);
             AppObj.PositionButtonRowNext(backBtn, nextBtn);
             AppObj.PositionButtonRowNext(printBtn, backBtn);

@@ -209,8 +209,8 @@ namespace om {
             resources.ApplyResources(this.optionsBtn, "optionsBtn");
             this.optionsBtn.Name = "optionsBtn";
             this.optionsBtn.UseVisualStyleBackColor = true;
-            this.optionsBtn.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.formatBtn_PreviewKeyDown);
-            this.optionsBtn.Click += new System.EventHandler(this.formatBtn_Click);
+            this.optionsBtn.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.optionsBtn_PreviewKeyDown);
+            this.optionsBtn.Click += new System.EventHandler(this.optionsBtn_Click);
             // 
             // finishBtn
             // 

@@ -329,7 +329,7 @@ namespace om {
             ZoomSetButtonsBar();
         }
 
-        private void formatBtn_Click(object sender, EventArgs e) {
+        private void optionsBtn_Click(object sender, EventArgs e) {
             ShowBookletOptions();
         }
 
@@ -522,7 +522,7 @@ namespace om {
             ZoomKeys(e.KeyCode, e.Control);
         }
 
-        private void formatBtn_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e) {
+        private void optionsBtn_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e) {
             ZoomKeys(e.KeyCode, e.Control);
         }
 

@@ -143,7 +143,7 @@ namespace om {
             this.functioningPrintCB.TabIndex = 10;
             this.functioningPrintCB.Text = "Visual Functioning";
             this.functioningPrintCB.UseVisualStyleBackColor = true;
-            this.functioningPrintCB.CheckedChanged += new System.EventHandler(this.funcPrintCB_CheckedChanged);
+            this.functioningPrintCB.CheckedChanged += new System.EventHandler(this.functioningPrintCB_CheckedChanged);
             // 
             // instructionPrintCB
             // 
@@ -225,7 +225,7 @@ namespace om {
             this.aboutPrintCB.TabIndex = 3;
             this.aboutPrintCB.Text = "About This Booklet";
             this.aboutPrintCB.UseVisualStyleBackColor = true;
-            this.aboutPrintCB.CheckedChanged += new System.EventHandler(this.whyPrintCB_CheckedChanged);
+            this.aboutPrintCB.CheckedChanged += new System.EventHandler(this.aboutPrintCB_CheckedChanged);
             // 
             // conceptPrintCB
             // 
@@ -475,7 +475,7 @@ namespace om {
             StdObj.BookletSetPrint(ScrID.BookletIntroduction, introPrintCB.Checked);
         }
 
-        private void whyPrintCB_CheckedChanged(object sender, System.EventArgs e) {
+        private void aboutPrintCB_CheckedChanged(object sender, System.EventArgs e) {
             StdObj.BookletSetPrint(ScrID.AboutThisBooklet, aboutPrintCB.Checked);
         }
 
@@ -483,7 +483,7 @@ namespace om {
             StdObj.BookletSetPrint(ScrID.EyeConditions, conditionPrintCB.Checked);
         }
 
-        private void funcPrintCB_CheckedChanged(object sender, System.EventArgs e) {
+        private void functioningPrintCB_CheckedChanged(object sender, System.EventArgs e) {
             StdObj.BookletSetPrint(ScrID.VisualFunctioning, functioningPrintCB.Checked);
         }
 

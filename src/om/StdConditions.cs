@@ -196,51 +196,51 @@ namespace om
     //--------------------------------------------------------------------------
     private void selectConditionBtn_Click(object sender, System.EventArgs e)
       {
-      StdConditionsListDlg testDlg = new StdConditionsListDlg();
-      testDlg.Owner      = this; 
-      testDlg.Icon       = this.Icon;
-      testDlg.BaseClass  = BaseObj;
-      testDlg.ShowDialog();
+      StdConditionsListDlg stdDlg = new StdConditionsListDlg();
+      stdDlg.Owner      = this; 
+      stdDlg.Icon       = this.Icon;
+      stdDlg.BaseClass  = BaseObj;
+      stdDlg.ShowDialog();
       // Only OK commits the chosen condition; a cancelled dialog leaves the list unchanged.
-      if (testDlg.DialogResult == DialogResult.OK) 
+      if (stdDlg.DialogResult == DialogResult.OK) 
         {
-        StdObj.EyeConditionAdd(testDlg.EyeName, testDlg.EyeDesc, testDlg.EyeOption, testDlg.EyePicture);
+        StdObj.EyeConditionAdd(stdDlg.EyeName, stdDlg.EyeDesc, stdDlg.EyeOption, stdDlg.EyePicture);
         EyeConditionReviewUpdate();
         }
       }    
     //--------------------------------------------------------------------------
     private void addOtherBtn_Click(object sender, System.EventArgs e)
       {
-      StdEditNameTextDlg testDlg = new StdEditNameTextDlg();
-      testDlg.Owner        = this; 
-      testDlg.Icon         = this.Icon;
-      testDlg.EditTitle    = BaseObj.EyeHeadingText(BIEyeHeadings.EyeCondition);
-      testDlg.EditType     = BaseObj.SharedHeadingText(BISharedHeadings.Additional);
-      testDlg.EditLabel    = BaseObj.EyeHeadingText(BIEyeHeadings.Condition);
-      testDlg.ItemName     = string.Empty;
-      testDlg.ItemDesc     = string.Empty;
-      testDlg.ShareShow    = false;
-      if (testDlg.ShowDialog() == DialogResult.OK) 
+      StdEditNameTextDlg stdDlg = new StdEditNameTextDlg();
+      stdDlg.Owner        = this; 
+      stdDlg.Icon         = this.Icon;
+      stdDlg.EditTitle    = BaseObj.EyeHeadingText(BIEyeHeadings.EyeCondition);
+      stdDlg.EditType     = BaseObj.SharedHeadingText(BISharedHeadings.Additional);
+      stdDlg.EditLabel    = BaseObj.EyeHeadingText(BIEyeHeadings.Condition);
+      stdDlg.ItemName     = string.Empty;
+      stdDlg.ItemDesc     = string.Empty;
+      stdDlg.ShareShow    = false;
+      if (stdDlg.ShowDialog() == DialogResult.OK) 
         {
         // Custom conditions carry no option and an empty picture, unlike ones picked from the
         // list.
-        StdObj.EyeConditionAdd(testDlg.ItemName, testDlg.ItemDesc, BIEyeOptions.None, string.Empty);
+        StdObj.EyeConditionAdd(stdDlg.ItemName, stdDlg.ItemDesc, BIEyeOptions.None, string.Empty);
         EyeConditionReviewUpdate();
         }
       }
     //--------------------------------------------------------------------------
     private void removeBtn_Click(object sender, System.EventArgs e)
       {
-      StdListSelectDlg testDlg = new StdListSelectDlg();
-      testDlg.ListTitle   = BaseObj.SharedHeadingText(BISharedHeadings.Remove);
-      testDlg.ListLabel   = BaseObj.EyeHeadingText(BIEyeHeadings.EyeCondition);
-      testDlg.NameList    = StdObj.EyeConditionNameList();
-      testDlg.ListCount   = StdObj.EyeConditionListCount;
-      if (testDlg.ShowDialog() == DialogResult.OK) 
+      StdListSelectDlg stdDlg = new StdListSelectDlg();
+      stdDlg.ListTitle   = BaseObj.SharedHeadingText(BISharedHeadings.Remove);
+      stdDlg.ListLabel   = BaseObj.EyeHeadingText(BIEyeHeadings.EyeCondition);
+      stdDlg.NameList    = StdObj.EyeConditionNameList();
+      stdDlg.ListCount   = StdObj.EyeConditionListCount;
+      if (stdDlg.ShowDialog() == DialogResult.OK) 
         {
 				// ListIndex is turned into a name, then removal is by name, so the dialog index
 				// must follow the order of EyeConditionNameList.
-				int iIndex = testDlg.ListIndex;
+				int iIndex = stdDlg.ListIndex;
         string strName = StdObj.EyeConditionName(iIndex);
         StdObj.EyeConditionRemove(strName);
         EyeConditionReviewUpdate();
@@ -249,17 +249,17 @@ namespace om
     //--------------------------------------------------------------------------
     private void eyeDiagramBtn_Click(object sender, System.EventArgs e)
       {
-      StdConditionsDiagramDlg testDlg = new StdConditionsDiagramDlg();
-      testDlg.Owner            = this; 
-      testDlg.Icon             = this.Icon;
-      testDlg.BaseClass        = BaseObj;
-      testDlg.IncludeDiagram   = StdObj.GetBoolean(SI.EyeDiagramInclude);
-      testDlg.UseColorDiagram  = StdObj.GetBoolean(SI.EyeDiagramColor);
-      if (testDlg.ShowDialog() == DialogResult.OK) 
+      StdConditionsDiagramDlg stdDlg = new StdConditionsDiagramDlg();
+      stdDlg.Owner            = this; 
+      stdDlg.Icon             = this.Icon;
+      stdDlg.BaseClass        = BaseObj;
+      stdDlg.IncludeDiagram   = StdObj.GetBoolean(SI.EyeDiagramInclude);
+      stdDlg.UseColorDiagram  = StdObj.GetBoolean(SI.EyeDiagramColor);
+      if (stdDlg.ShowDialog() == DialogResult.OK) 
         {
         // Both diagram flags are written only on OK, then the review is rebuilt to show them.
-        StdObj.SetBoolean(SI.EyeDiagramInclude, testDlg.IncludeDiagram);
-        StdObj.SetBoolean(SI.EyeDiagramColor, testDlg.UseColorDiagram);
+        StdObj.SetBoolean(SI.EyeDiagramInclude, stdDlg.IncludeDiagram);
+        StdObj.SetBoolean(SI.EyeDiagramColor, stdDlg.UseColorDiagram);
         EyeConditionReviewUpdate();
         }      
       } 

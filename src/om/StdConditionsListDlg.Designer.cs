@@ -156,7 +156,7 @@ namespace om
             this.MinimizeBox = false;
             this.Name = "StdConditionsListDlg";
             this.ShowInTaskbar = false;
-            this.Activated += new System.EventHandler(this.StdConditionsDlg_Activated);
+            this.Activated += new System.EventHandler(this.StdConditionsListDlg_Activated);
             this.conEyeGB.ResumeLayout(false);
             this.conEyeGB.PerformLayout();
             this.conEyePicGB.ResumeLayout(false);

@@ -46,7 +46,7 @@ namespace om
         /// Each activation resets the flag, so it only reflects mouse or focus entry since the last
         /// activation.
         /// </summary>
-        private void StdConditionsDlg_Activated(object sender, EventArgs e)
+        private void StdConditionsListDlg_Activated(object sender, EventArgs e)
         {
             bListFocus = false;
         }
@@ -271,9 +271,9 @@ namespace om
                 strEyeConditionName = BaseObj.EyeConditionNameText(nIndex);
                 strEyeConditionDesc = BaseObj.EyeConditionDescText(nIndex);
 
-                // Groups NotSelected and None (numeric value 0 or below) skip the radio buttons
-                // and always record None. So OK succeeds without an eye choice.
-                if (BaseObj.EyeConditionGroup(nIndex) > 0)
+                // Groups NotSelected and None skip the radio buttons and always record None. So
+                // OK succeeds without an eye choice.
+                if (BaseObj.EyeConditionGroup(nIndex) > BIEyeGroup.None)
                 {
                         // Each later radio button overwrites an earlier one. If several were
                         // checked, the highest-numbered one wins.
@@ -282,11 +282,11 @@ namespace om
                         if (eyeOptionRB3.Checked) biTempEyeOption = BIEyeOptions.InBothEyes;
                         if (eyeOptionRB4.Checked) biTempEyeOption = BIEyeOptions.NotApplicable;
 
-                        // Groups whose numeric value is above 3 store the chosen option shifted
-                        // four places up in BIEyeOptions. For example, the option one above
+                        // Groups above LeftRightBothOrNotApplicatble store the chosen option
+                        // shifted four places up in BIEyeOptions. For example, the option one above
                         // NotSelected becomes the option five above it. NotSelected is never
-                        // shifted, so the check at 464 still sees it.
-                        if ((int)BaseObj.EyeConditionGroup(nIndex) > 3)
+                        // shifted, so the NotSelected check below still sees it.
+                        if (BaseObj.EyeConditionGroup(nIndex) > BIEyeGroup.LeftRightBothOrNotApplicatble)
                         {
                             if (biTempEyeOption != BIEyeOptions.NotSelected)
                             {

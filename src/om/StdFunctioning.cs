@@ -129,7 +129,7 @@ public class StdFunctioning : Form
         resources.ApplyResources(this.functionSunGlassesBtn, "functionSunGlassesBtn");
         this.functionSunGlassesBtn.Name = "functionSunGlassesBtn";
         this.functionSunGlassesBtn.UseVisualStyleBackColor = true;
-        this.functionSunGlassesBtn.Click += new EventHandler(this.functionLensesBtn_Click);
+        this.functionSunGlassesBtn.Click += new EventHandler(this.functionSunGlassesBtn_Click);
         //
         // functionGlareBtn
         //
@@ -226,7 +226,7 @@ public class StdFunctioning : Form
         this.WindowState = FormWindowState.Maximized;
         this.Load += new EventHandler(this.StdFunctioning_Load);
         this.SizeChanged += new EventHandler(this.StdFunction_SizeChanged);
-        this.Activated += new EventHandler(this.StdFuncAcuity_Activated);
+        this.Activated += new EventHandler(this.StdFunctioning_Activated);
         this.leftPanel.ResumeLayout(false);
         this.ResumeLayout(false);
     }
@@ -255,7 +255,7 @@ public class StdFunctioning : Form
             mainFrm.SetWindowStatusText(strTitle);  // *** End of this sequence ***
         }
     }
-    private void StdFuncAcuity_Activated(object sender, EventArgs e)
+    private void StdFunctioning_Activated(object sender, EventArgs e)
     {
         SetMainUI();
     }
@@ -316,19 +316,19 @@ public class StdFunctioning : Form
     /// </summary>
     private DialogResult FunctionOptionsDlg(BIVisionPerception bivp, ref int nRadioOption, ref string strCommentText)
     {
-        StdFunctioningOptionsDlg strDlg = new StdFunctioningOptionsDlg(); 
-        strDlg.Owner = this; strDlg.Icon = Icon;
+        StdFunctioningOptionsDlg stdDlg = new StdFunctioningOptionsDlg(); 
+        stdDlg.Owner = this; stdDlg.Icon = Icon;
         // All option dialogs share one layout. The title and the two radio labels come from
         // BaseObj and are keyed by the perception item.
-        strDlg.Title = BaseObj.FunctionPerceptionDisplayListText(bivp);
-        strDlg.RadioLabelOne = BaseObj.FunctionPerceptionNoListtText(bivp);
-        strDlg.RadioLabelTwo = BaseObj.FunctionPerceptionYesListText(bivp);
-        strDlg.RadioOption = nRadioOption;
-        strDlg.CommentText = strCommentText;
-        strDlg.ShowDialog();
-        if (strDlg.DialogResult == DialogResult.OK)                         // Save data
-        { nRadioOption = strDlg.RadioOption; strCommentText = strDlg.CommentText; }
-        return strDlg.DialogResult;
+        stdDlg.Title = BaseObj.FunctionPerceptionDisplayListText(bivp);
+        stdDlg.RadioLabelOne = BaseObj.FunctionPerceptionNoListtText(bivp);
+        stdDlg.RadioLabelTwo = BaseObj.FunctionPerceptionYesListText(bivp);
+        stdDlg.RadioOption = nRadioOption;
+        stdDlg.CommentText = strCommentText;
+        stdDlg.ShowDialog();
+        if (stdDlg.DialogResult == DialogResult.OK)                         // Save data
+        { nRadioOption = stdDlg.RadioOption; strCommentText = stdDlg.CommentText; }
+        return stdDlg.DialogResult;
     }
     /// <summary>
     /// The checks run in a fixed order. A missing flag disables everything except the vision
@@ -525,10 +525,7 @@ public class StdFunctioning : Form
             FunctionReviewUpdate();
         }
     }
-    /// <summary>
-    /// The sunglasses button is wired to this handler, which stores data under the sunglasses keys.
-    /// </summary>
-    private void functionLensesBtn_Click(object sender, EventArgs e)
+    private void functionSunGlassesBtn_Click(object sender, EventArgs e)
     {
         int nRadioOption = StdObj.GetInt(SI.FuncSunGlassesOption);
         string strCommentText = StdObj.GetParagraphsAsString(SI.FuncSunGlassesComments);
@@ -541,32 +538,32 @@ public class StdFunctioning : Form
     }
     private void functionOpticalDevicesBtn_Click(object sender, EventArgs e)
     {
-        StdFunctioningOpticalDevicesDlg strDlg = new StdFunctioningOpticalDevicesDlg(); 
-        strDlg.Owner = this; strDlg.Icon = Icon;
-        strDlg.BaseClasss = BaseObj;
-        strDlg.TelescopeNames = StdObj.GetText(SI.FuncDeviceTelescope);
-        strDlg.MagnifierNames = StdObj.GetText(SI.FuncDeviceMagnifier);
-        strDlg.VideoNames = StdObj.GetText(SI.FuncDeviceVideo);
-        if (strDlg.ShowDialog() == DialogResult.OK)
+        StdFunctioningOpticalDevicesDlg stdDlg = new StdFunctioningOpticalDevicesDlg(); 
+        stdDlg.Owner = this; stdDlg.Icon = Icon;
+        stdDlg.BaseClasss = BaseObj;
+        stdDlg.TelescopeNames = StdObj.GetText(SI.FuncDeviceTelescope);
+        stdDlg.MagnifierNames = StdObj.GetText(SI.FuncDeviceMagnifier);
+        stdDlg.VideoNames = StdObj.GetText(SI.FuncDeviceVideo);
+        if (stdDlg.ShowDialog() == DialogResult.OK)
         {
             // UseOptical is saved but never pre-filled, so the dialog decides its value from its
             // own state.
-            StdObj.SetBoolean(SI.FuncDeviceFlag, strDlg.UseOptical);
-            StdObj.SetText(SI.FuncDeviceTelescope, strDlg.TelescopeNames);
-            StdObj.SetText(SI.FuncDeviceMagnifier, strDlg.MagnifierNames);
-            StdObj.SetText(SI.FuncDeviceVideo, strDlg.VideoNames);
+            StdObj.SetBoolean(SI.FuncDeviceFlag, stdDlg.UseOptical);
+            StdObj.SetText(SI.FuncDeviceTelescope, stdDlg.TelescopeNames);
+            StdObj.SetText(SI.FuncDeviceMagnifier, stdDlg.MagnifierNames);
+            StdObj.SetText(SI.FuncDeviceVideo, stdDlg.VideoNames);
             FunctionReviewUpdate();
         }
     }
     private void functionOtherDevicesBtn_Click(object sender, EventArgs e)
     {
-        StdFunctioningOtherDevicesDlg strDlg = new StdFunctioningOtherDevicesDlg(); 
-        strDlg.Owner = this; strDlg.Icon = Icon;
-        strDlg.OtherDeviceNames = StdObj.GetParagraphsAsString(SI.FuncDeviceOtherNames); strDlg.OtherComments = StdObj.GetParagraphsAsString(SI.FuncDeviceOtherComments);
-        if (strDlg.ShowDialog() == DialogResult.OK)
+        StdFunctioningOtherDevicesDlg stdDlg = new StdFunctioningOtherDevicesDlg(); 
+        stdDlg.Owner = this; stdDlg.Icon = Icon;
+        stdDlg.OtherDeviceNames = StdObj.GetParagraphsAsString(SI.FuncDeviceOtherNames); stdDlg.OtherComments = StdObj.GetParagraphsAsString(SI.FuncDeviceOtherComments);
+        if (stdDlg.ShowDialog() == DialogResult.OK)
         { 
-            StdObj.SetParagraphsAsXml(SI.FuncDeviceOtherNames, strDlg.OtherDeviceNames);
-            StdObj.SetParagraphsAsXml(SI.FuncDeviceOtherComments, strDlg.OtherComments);
+            StdObj.SetParagraphsAsXml(SI.FuncDeviceOtherNames, stdDlg.OtherDeviceNames);
+            StdObj.SetParagraphsAsXml(SI.FuncDeviceOtherComments, stdDlg.OtherComments);
             FunctionReviewUpdate(); 
         }
     }

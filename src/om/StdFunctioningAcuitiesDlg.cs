@@ -157,19 +157,19 @@ namespace om
         private void PositionCommentButtons(GroupBox gb)
         {
             // get rid of the group box of an eye that has no acuity test
-            int i = gb.Height + 10;
+            int nShift = gb.Height + 10;
 
             // Disabling as well as hiding keeps the group's boxes out of tab order and input.
             gb.Enabled = false;
             gb.Hide();
 
             // move-up the Comments field and the OK and Cancel buttons into the freed space
-            funcCommentLabel.Top -= i;
-            funcCommentsRTB.Top -= i;
-            okBtn.Top -= i;
-            cancelBtn.Top -= i;
+            funcCommentLabel.Top -= nShift;
+            funcCommentsRTB.Top -= nShift;
+            okBtn.Top -= nShift;
+            cancelBtn.Top -= nShift;
             // The form shrinks by the same amount, so no empty space is left at the bottom.
-            this.Height -= i;
+            this.Height -= nShift;
         }
 
         //

@@ -35,7 +35,7 @@ public class StdFunctioningFieldsDlg : Form
         okBtn.AccessibleName = AppObj.LabelFilter(okBtn);
         cancelBtn.AccessibleName = AppObj.LabelFilter(cancelBtn);
     }
-    private void StdSkillOptiosDlg_Load(object sender, EventArgs e)
+    private void StdFunctioningFieldsDlg_Load(object sender, EventArgs e)
     {
         funcFieldDefRTB.Text = FieldDefinition;
         funcFieldRTB.Text = FieldText;
@@ -149,7 +149,7 @@ public class StdFunctioningFieldsDlg : Form
         this.ShowInTaskbar = false;
         this.StartPosition = FormStartPosition.CenterScreen;
         this.Text = "Visual Functioning - Visual Fields";
-        this.Load += new EventHandler(this.StdSkillOptiosDlg_Load);
+        this.Load += new EventHandler(this.StdFunctioningFieldsDlg_Load);
         this.ResumeLayout(false);
         this.PerformLayout();
     }

@@ -61,9 +61,9 @@ namespace om
         /// </summary>
         private DialogResult ShowDeviceDlg( BIFuncHeadings bifh, ref string strDeviceNames )
         {
-            // Turns the heading value into the optical device value by subtracting 8. This relies
-            // on the two enums keeping that fixed offset.
-            BIFuncOptical bifo = (BIFuncOptical)((int)bifh - 8);
+            // Turns the heading value into the optical device value by subtracting Telescopes. This
+            // relies on the two enums keeping that fixed offset.
+            BIFuncOptical bifo = (BIFuncOptical)((int)bifh - (int)BIFuncHeadings.Telescopes);
             DialogResult dr = DialogResult.Cancel;
             StdFunctioningOpticalDevicesNamesDlg dlg = new StdFunctioningOpticalDevicesNamesDlg();
             dlg.Owner = this;

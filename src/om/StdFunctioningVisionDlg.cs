@@ -15,34 +15,29 @@ namespace om
 
         private Button okBtn;
         private Button cancelBtn;
-        private GroupBox funcVisionRightEyeGB;
+        private GroupBox funcVisionLeftEyeGB;
         private RadioButton funcVisionLeftNoVisionRB1;
         private RadioButton funcVisionLeftPerceptionRB2;
         private RadioButton funcVisionLeftProjectionRB3;
         private RadioButton funcVisionLeftMeasurableRB4;
-        private GroupBox funcVisionLeftEyeGB;
+        private GroupBox funcVisionRightEyeGB;
         private RadioButton funcVisionRightNoVisionRB1;
         private RadioButton funcVisionRightPerceptionRB2;
         private RadioButton funcVisionRightProjectionRB3;
         private RadioButton funcVisionRightMeasurableRB4;
 
-        /// <summary>
-        /// The group box field funcVisionRightEyeGB holds the left-eye buttons and
-        /// funcVisionLeftEyeGB holds the right-eye buttons. The Right/Left names on the radio
-        /// buttons match the eye they record.
-        /// </summary>
         public StdFunctioningVisionDlg()
         {
             AppObj.ThemeBase(this);
             InitializeComponent();
             AppObj.ThemeUpdate(this);
 
-            funcVisionRightEyeGB.AccessibleName = AppObj.LabelFilter(funcVisionRightEyeGB);
+            funcVisionLeftEyeGB.AccessibleName = AppObj.LabelFilter(funcVisionLeftEyeGB);
             funcVisionRightNoVisionRB1.AccessibleName = AppObj.LabelFilter(funcVisionRightNoVisionRB1);
             funcVisionRightPerceptionRB2.AccessibleName = AppObj.LabelFilter(funcVisionRightPerceptionRB2);
             funcVisionRightProjectionRB3.AccessibleName = AppObj.LabelFilter(funcVisionRightProjectionRB3);
             funcVisionRightMeasurableRB4.AccessibleName = AppObj.LabelFilter(funcVisionRightMeasurableRB4);
-            funcVisionLeftEyeGB.AccessibleName = AppObj.LabelFilter(funcVisionLeftEyeGB);
+            funcVisionRightEyeGB.AccessibleName = AppObj.LabelFilter(funcVisionRightEyeGB);
             funcVisionLeftNoVisionRB1.AccessibleName = AppObj.LabelFilter(funcVisionLeftNoVisionRB1);
             funcVisionLeftPerceptionRB2.AccessibleName = AppObj.LabelFilter(funcVisionLeftPerceptionRB2);
             funcVisionLeftProjectionRB3.AccessibleName = AppObj.LabelFilter(funcVisionLeftProjectionRB3);

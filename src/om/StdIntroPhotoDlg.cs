@@ -100,7 +100,7 @@ public partial class StdIntroPhotoDlg : Form
             {
                 StdObj.SetInt(SI.IntroPhotoType, 0);        // Photo Type to Don't Attach.
             }
-            // Free the imageButton references to picture so the file can be deleted later if need.
+            // Free the picture box references to picture so the file can be deleted later if need.
             if (introPictureBox.Image != null)
             {
                 // Disposing the image releases the displayed bitmap before the reference is
@@ -150,14 +150,14 @@ public partial class StdIntroPhotoDlg : Form
                 // the scaled copy is kept.
                 System.Drawing.Image imgBase = System.Drawing.Image.FromFile(AppObj.UserDataFolder + strFileName);
 
-                // When loading larger Photos, Stretch ImageButton.ImageLayout ruins smaller Photos so this needs to be done first.
+                // When loading larger Photos, stretching in the picture box ruins smaller Photos so this needs to be done first.
                 Size szNewDim = AppObj.ImageScaleDimensions(
                     imgBase.Width, imgBase.Height,
                     introPictureBox.Width, introPictureBox.Height);
 
                 // The copy is drawn at the size ImageScaleDimensions computes from the photo size
                 // and the picture box size.
-                Bitmap imgScaled = new Bitmap(imgBase, new Size(szNewDim.Width, szNewDim.Height));
+                Bitmap imgScaled = new Bitmap(imgBase, szNewDim);
                 imgBase.Dispose();          // Release the file so it can be replaced or deleted later.
                 if (introPictureBox.Image != null) introPictureBox.Image.Dispose();
                 introPictureBox.Image = imgScaled;

@@ -94,7 +94,7 @@ namespace om
             SetMainUI();
         }
 
-        private void skillsReviewWB_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        private void skillConceptsReviewWB_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             // Navigation is turned off only after the first load, so the Navigate call from Load
             // can finish. From then on nothing can replace the page that holds mainDiv.
@@ -191,12 +191,12 @@ namespace om
 		 /// NotApplicableToThisStudent through HasGoodUnderstanding. That index is the int stored
 		 /// under siOption.
 		 /// </summary>
-		 private void SkillConceptDlg(BIConceptItem bicGB, SI siOption, SI siComment)
+		 private void SkillConceptDlg(BIConceptItem bicItem, SI siOption, SI siComment)
 		 {
              int nOption = StdObj.GetInt(siOption);
              string strComment = StdObj.GetParagraphsAsString(siComment);
 
-			 if (SkillOptionsDlg(BaseObj.ConceptGetItemText(bicGB), "Concept", 
+			 if (SkillOptionsDlg(BaseObj.ConceptGetItemText(bicItem), "Concept", 
 		          BaseObj.ConceptGetOptionText(BIConceptOption.NotApplicableToThisStudent),
                   BaseObj.ConceptGetOptionText(BIConceptOption.NotAddressedYet),
                   BaseObj.ConceptGetOptionText(BIConceptOption.OngoingAssessmentAndInstruction),
@@ -348,7 +348,7 @@ namespace om
             this.skillConceptsReviewWB.MinimumSize = new System.Drawing.Size(20, 20);
             this.skillConceptsReviewWB.Name = "skillConceptsReviewWB";
             this.skillConceptsReviewWB.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.skillConceptsReviewWB_PreviewKeyDown);
-            this.skillConceptsReviewWB.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.skillsReviewWB_DocumentCompleted);
+            this.skillConceptsReviewWB.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.skillConceptsReviewWB_DocumentCompleted);
             // 
             // printBtn
             // 

@@ -56,7 +56,7 @@ namespace om
             }
         }
 
-        private void StdConcepts_Activated(object sender, EventArgs e)
+        private void StdOMSkillInstruction_Activated(object sender, EventArgs e)
         {
             SetMainUI();
         }
@@ -81,7 +81,7 @@ namespace om
 			SetMainUI();
 		}
 
-        private void skillInstructionReviewWB_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        private void instructionReviewWB_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             instructionReviewWB.AllowNavigation = false;
             WebObj.DocumentComplete_Event();
@@ -108,7 +108,7 @@ namespace om
             WebObj.SetElementHtml(strDivName, StdObj.OMSkillInstructionBookHtml());
         }
 
-        private void StdConcepts_SizeChanged(object sender, EventArgs e)
+        private void StdOMSkillInstruction_SizeChanged(object sender, EventArgs e)
         {
             AppObj.PositionButtonRowRight(nextBtn);
             AppObj.PositionButtonRowNext(backBtn, nextBtn);
@@ -134,40 +134,40 @@ namespace om
         private DialogResult SkillOptionsDlg(string strTitle, String strLabelGB, string strRadioOne, string strRadioTwo,
                                          string strRadioThree, string strRadioFour, ref int nRadioSelection, ref string strCommentText)
         {
-            StdOMSkillsOptiosDlg SkillOptionsDlg = new StdOMSkillsOptiosDlg();
-            SkillOptionsDlg.Owner = this;
-            SkillOptionsDlg.Icon = this.Icon;
-            SkillOptionsDlg.Title = strTitle;
-            SkillOptionsDlg.LabelGB = strLabelGB;
-            SkillOptionsDlg.RadioLabelOne = strRadioOne;
-            SkillOptionsDlg.RadioLabelTwo = strRadioTwo;
-            SkillOptionsDlg.RadioLabelThree = strRadioThree;
-            SkillOptionsDlg.RadioLabelFour = strRadioFour;
-            SkillOptionsDlg.RadioSelection = nRadioSelection;
-            SkillOptionsDlg.CommentText = strCommentText;
-            SkillOptionsDlg.ShowDialog();
-            if (SkillOptionsDlg.DialogResult == DialogResult.OK)
+            StdOMSkillsOptiosDlg dlg = new StdOMSkillsOptiosDlg();
+            dlg.Owner = this;
+            dlg.Icon = this.Icon;
+            dlg.Title = strTitle;
+            dlg.LabelGB = strLabelGB;
+            dlg.RadioLabelOne = strRadioOne;
+            dlg.RadioLabelTwo = strRadioTwo;
+            dlg.RadioLabelThree = strRadioThree;
+            dlg.RadioLabelFour = strRadioFour;
+            dlg.RadioSelection = nRadioSelection;
+            dlg.CommentText = strCommentText;
+            dlg.ShowDialog();
+            if (dlg.DialogResult == DialogResult.OK)
             {
-                nRadioSelection = SkillOptionsDlg.RadioSelection;
-                strCommentText = SkillOptionsDlg.CommentText;
+                nRadioSelection = dlg.RadioSelection;
+                strCommentText = dlg.CommentText;
             }
-            SkillOptionsDlg.Dispose();
-            return SkillOptionsDlg.DialogResult;
+            dlg.Dispose();
+            return dlg.DialogResult;
         }
 
-        private void SkillInstructionDlg(BIInstructionItem biiGB, SI siOption, SI siComment)
+        private void SkillInstructionDlg(BIInstructionItem biiItem, SI siOption, SI siComment)
         {
-            int i = StdObj.GetInt(siOption);
-            String s = StdObj.GetParagraphsAsString(siComment);
-            if (SkillOptionsDlg(BaseObj.InstructionGetItemText(biiGB), "Instruction",
+            int nOption = StdObj.GetInt(siOption);
+            String strComment = StdObj.GetParagraphsAsString(siComment);
+            if (SkillOptionsDlg(BaseObj.InstructionGetItemText(biiItem), "Instruction",
                            BaseObj.InstructionGetOptionText(BIInstructionOption.NotApplicableToThisStudent),
                            BaseObj.InstructionGetOptionText(BIInstructionOption.NotAddressedYet),
                            BaseObj.InstructionGetOptionText(BIInstructionOption.ReceivingInstruction),
                            BaseObj.InstructionGetOptionText(BIInstructionOption.DemonstratesProficiency),
-                            ref i, ref s) == DialogResult.OK)
+                            ref nOption, ref strComment) == DialogResult.OK)
             {
-                StdObj.SetInt(siOption, i);
-                StdObj.SetParagraphsAsXml(siComment, s);
+                StdObj.SetInt(siOption, nOption);
+                StdObj.SetParagraphsAsXml(siComment, strComment);
                 SkillInstructionReviewUpdate();
             }
         }
@@ -436,7 +436,7 @@ namespace om
             this.instructionReviewWB.MinimumSize = new System.Drawing.Size(20, 20);
             this.instructionReviewWB.Name = "instructionReviewWB";
             this.instructionReviewWB.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.instructionReviewWB_PreviewKeyDown);
-            this.instructionReviewWB.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.skillInstructionReviewWB_DocumentCompleted);
+            this.instructionReviewWB.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.instructionReviewWB_DocumentCompleted);
             // 
             // printBtn
             // 
@@ -486,8 +486,8 @@ namespace om
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Load += new System.EventHandler(this.StdOMSkills_Load);
-            this.SizeChanged += new System.EventHandler(this.StdConcepts_SizeChanged);
-            this.Activated += new System.EventHandler(this.StdConcepts_Activated);
+            this.SizeChanged += new System.EventHandler(this.StdOMSkillInstruction_SizeChanged);
+            this.Activated += new System.EventHandler(this.StdOMSkillInstruction_Activated);
             this.leftPanel.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -114,7 +114,7 @@ namespace om
       resources.ApplyResources(stratAddDisListBtn, "stratAddDisListBtn");
       stratAddDisListBtn.Name = "stratAddDisListBtn";
       stratAddDisListBtn.UseVisualStyleBackColor = true;
-      stratAddDisListBtn.Click += new System.EventHandler(stratOtherListBtn_Click);
+      stratAddDisListBtn.Click += new System.EventHandler(stratAddDisListBtn_Click);
       // 
       // stratNewStratBtn
       // 
@@ -321,7 +321,7 @@ namespace om
       }
     }
 
-    private void stratOtherListBtn_Click(object sender, EventArgs e)
+    private void stratAddDisListBtn_Click(object sender, EventArgs e)
     {
       string[] sNameList = UserObj.StrategiesMultiGetNameList();
       string[] sTextList = UserObj.StrategiesMultiGetTextList();

@@ -63,7 +63,7 @@ namespace om
         /// </summary>
         private int nIndex = -1;
 
-        private void StdListSelectDlg_Load(object sender, System.EventArgs e)
+        private void StdStrategiesSelectDlg_Load(object sender, System.EventArgs e)
         {
             //  update the title and label
             //
@@ -343,7 +343,7 @@ namespace om
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "General Strategies - ";
-            this.Load += new System.EventHandler(this.StdListSelectDlg_Load);
+            this.Load += new System.EventHandler(this.StdStrategiesSelectDlg_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 
