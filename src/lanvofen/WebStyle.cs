@@ -71,25 +71,25 @@ namespace lanvofen
             dlg.FixedPitchOnly = false;
             dlg.MinSize = 8;
             dlg.MaxSize = 96;
-            Font hoverNoteFont;
+            Font fntCurrent;
             if (FontWeightToBool() && FontStyleToBool())
             {
-                hoverNoteFont = new Font(FontFamily, FontSize, System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Bold);
+                fntCurrent = new Font(FontFamily, FontSize, System.Drawing.FontStyle.Italic | System.Drawing.FontStyle.Bold);
             }
             else if (FontWeightToBool())
             {
-                hoverNoteFont = new Font(FontFamily, FontSize, System.Drawing.FontStyle.Bold);
+                fntCurrent = new Font(FontFamily, FontSize, System.Drawing.FontStyle.Bold);
             }
             else if (FontStyleToBool())
             {
-                hoverNoteFont = new Font(FontFamily, FontSize, System.Drawing.FontStyle.Italic);
+                fntCurrent = new Font(FontFamily, FontSize, System.Drawing.FontStyle.Italic);
             }
             else
             {
-                hoverNoteFont = new Font(FontFamily, FontSize);
+                fntCurrent = new Font(FontFamily, FontSize);
             }
 
-            dlg.Font = hoverNoteFont;
+            dlg.Font = fntCurrent;
 
             DialogResult res = dlg.ShowDialog(AppObj.Wnd);
 
@@ -100,7 +100,7 @@ namespace lanvofen
                 FontStyle = FontStyleToHtml(dlg.Font.Italic);
                 FontWeight = FontWeightToHtml(dlg.Font.Bold);
             }
-            hoverNoteFont.Dispose();
+            fntCurrent.Dispose();
             dlg.Dispose();
             return res;
         }
@@ -386,16 +386,16 @@ namespace lanvofen
 
             for (int i = 0; i < sTagArray.Length; i++)
             {
-                HtmlElementCollection AllTags = HtmlDoc.GetElementsByTagName(sTagArray[i]);
+                HtmlElementCollection tagList = HtmlDoc.GetElementsByTagName(sTagArray[i]);
                 dFontSize = FontSize * dFontArray[i];
                 sTagFontSize = "font-size: " + dFontSize.ToString("0.0", CultureInfo.InvariantCulture) + "pt; ";
-                foreach (HtmlElement AllTag in AllTags)
+                foreach (HtmlElement tagElem in tagList)
                 {
-                    strStyleTo = AllTag.Style;
+                    strStyleTo = tagElem.Style;
                     if (strStyleTo != string.Empty)
-                        AllTag.Style = strStyleTo + "; " + sTagFontSize;
+                        tagElem.Style = strStyleTo + "; " + sTagFontSize;
                     else
-                        AllTag.Style = sTagFontSize;
+                        tagElem.Style = sTagFontSize;
                 }
             }
         }
