@@ -93,36 +93,35 @@ namespace lanvofen
     /// </summary>
     private void AppSplash_Load(object sender, EventArgs e)
     {
-      string strFile1 = System.Windows.Forms.Application.ExecutablePath.ToString();
+      string strExeFolder = System.Windows.Forms.Application.ExecutablePath;
       // Keeps the trailing separator, so "C:\\App\\om.exe" gives "C:\\App\\" and file names can be
       // appended directly.
-      int nPos = strFile1.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+      int nPos = strExeFolder.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
       nPos += 1;
-      strFile1 = strFile1.Substring(0, nPos);
-      string strFile2 = string.Empty;
+      strExeFolder = strExeFolder.Substring(0, nPos);
+      string strImageFile = string.Empty;
       if (strAppCode != string.Empty)
       {
         // With AppCode "om" this builds "om_image\\om_wif.bmp" under the exe folder. The form
         // keeps its designed size.
-        strFile2 = strFile1 + strAppCode + "_image\\" + strAppCode + "_wif.bmp";
-        if (System.IO.File.Exists(strFile2))
+        strImageFile = strExeFolder + strAppCode + "_image\\" + strAppCode + "_wif.bmp";
+        if (System.IO.File.Exists(strImageFile))
         {
-          Image img1 = new Bitmap(strFile2);
-          BackgroundImage = img1;
+          BackgroundImage = new Bitmap(strImageFile);
         }
         return;
       }
       if (strAppImage != string.Empty)
       {
-        strFile2 = strFile1 + strAppImage;
-        if (System.IO.File.Exists(strFile2))
+        strImageFile = strExeFolder + strAppImage;
+        if (System.IO.File.Exists(strImageFile))
         {
-          Image img2 = new Bitmap(strFile2);
+          Image imgSplash = new Bitmap(strImageFile);
           // Only the AppImage path resizes the splash to the bitmap and re-centres it.
-          this.Height = img2.Height;
-          this.Width = img2.Width;
+          this.Height = imgSplash.Height;
+          this.Width = imgSplash.Width;
           this.CenterToScreen();
-          this.BackgroundImage = img2;
+          this.BackgroundImage = imgSplash;
         }
       }
     }

@@ -47,13 +47,13 @@ public class CuComp
     {
         if (Ready)
         {
-            // An empty value is passed in the product slot.
-            string strProduct = "";       // Formerly used for a Course Code value
+            // An empty value is passed in the course slot.
+            string strCourse = "";       // Formerly used for a Course Code value
 
             // LoadData must run before CheckUpdate so the library has the product code, name,
             // version and key path to check against.
             CU.SetProductInfo2(AppObj.Code, AppObj.AssemblyProduct, AppObj.FileVersion,
-                strProduct);
+                strCourse);
             CU.SetKeyPath(AppObj.AppPath);
         }
     } // End method LoadData
@@ -88,7 +88,7 @@ public class CuComp
     } // End method InitialStatus
 //********************************************************************
     // Method to conduct a user requested CheckForUpdate by the Check Updates utility.
-    public void CheckUpdate(bool bAction)
+    public void CheckUpdate(bool bInteractive)
     {
         if (Ready)
         {
@@ -136,7 +136,7 @@ public class CuComp
                 switch (nVersionCheck)
                 {
                     // "No updates needed" and "no version file" stay quiet here; they are shown
-                    // only when bAction marks an interactive check.
+                    // only when bInteractive marks an interactive check.
                     case (int)CULib.UPDATECHECKVARS.UPDATE_NO_UPDATES_NEEDED:
                         break;
                     case (int)CULib.UPDATECHECKVARS.UPDATE_ERR_NO_VERSION_FILE:
@@ -151,7 +151,7 @@ public class CuComp
                         }
                         break;
                 }
-                if (bAction)
+                if (bInteractive)
                 {
                     CU.ShowResult(nVersionCheck);     // Only display msg if interactive check.
                 }

@@ -169,8 +169,7 @@ namespace lanvofen
 		{
 			get
 			{
-				string RetVal = AppObj.GetIEVersion() + " " + this.GetBuildStr();
-				return RetVal;
+				return AppObj.GetIEVersion() + " " + this.GetBuildStr();
 			}
 		}
 
@@ -682,8 +681,7 @@ namespace lanvofen
 
 		public string UriStringToFolder(string strUri)
 		{
-			System.Uri	uData = new Uri(strUri);
-			return uData.LocalPath;
+			return new Uri(strUri).LocalPath;
 		}
 
 		public string UriStringToRelaticeFolder(string strBasePath, string strUri)

@@ -227,23 +227,23 @@ namespace lanvofen
             // handlers write back. Any other value leaves every radio button unchecked.
             switch(WebObj.ZoomBarButtonStyle)
             {
-                // Refresh buttons
+                // Pictures only
                 case 0:
                     zoomTSBtnRB1.Checked = true;
                     break;
 
-                // Navigate buttons
+                // Text only
                 case 1:
                     zoomTSBtnRB2.Checked = true;
                     break;
                         
-                // Zoom button
+                // Pictures and text
                 case 2:
                     zoomTSBtnRB3.Checked = true;
                     break;
             }
 
-            double dZoomFactor = (double)WebObj.ZoomFactor;
+            double dZoomFactor = WebObj.ZoomFactor;
 
             int i;
             // The list items are decimal strings, so the stored factor is matched within 0.01 to

@@ -789,9 +789,9 @@ namespace lanvofen
 			{
 				try
 				{
-					DirectoryInfo objFiles = new DirectoryInfo(strPath);
+					DirectoryInfo dirInfo = new DirectoryInfo(strPath);
 					FileInfo[] aoFiles;
-					aoFiles = objFiles.GetFiles();
+					aoFiles = dirInfo.GetFiles();
 
 					strXml = "<?xml version=\"1.0\" standalone=\"yes\"?>\n";
 					strXml = strXml + "<dirdata>\n";
@@ -837,10 +837,10 @@ namespace lanvofen
 					foreach (string dir in saDir)
 					{
 						bAdd = (bDocFolder) ? false : true;
-						DirectoryInfo objFiles = new DirectoryInfo(dir);
+						DirectoryInfo dirInfo = new DirectoryInfo(dir);
 
 						FileInfo[] aoFiles;
-						aoFiles = objFiles.GetFiles();
+						aoFiles = dirInfo.GetFiles();
 
 						if (aoFiles.GetUpperBound(0) >= 0)
 						{
@@ -860,7 +860,7 @@ namespace lanvofen
 								if (bAdd == bDocFolder)
 								{
 									strXml = strXml + "<diritem>";
-									strXml = strXml + "<folder>" + SecurityElement.Escape(objFiles.Name) + "</folder>";
+									strXml = strXml + "<folder>" + SecurityElement.Escape(dirInfo.Name) + "</folder>";
 									strXml = strXml + "<filename>" + SecurityElement.Escape(strFile) + "</filename>";
 									strXml = strXml + "</diritem>\n";
 								}
@@ -1081,11 +1081,10 @@ namespace lanvofen
 		// <br /> => \n
 		private string BreaksToString(string strXml)
 		{
-			string strReplace = strXml;
 			// Only the exact form "<br />" is matched; "<br/>" stays as it is.
 			string strChange = "<br />";
 
-			 return strReplace.Replace(strChange, "\n");
+			 return strXml.Replace(strChange, "\n");
 		}
 
 		public string DivsToText(string strBlock)
@@ -1453,14 +1452,14 @@ namespace lanvofen
 			string strStyle = "style";
 			// Only indexes 0 and 1 (CssBold, CssItalic) are applied; other values leave the node
 			// unchanged.
-			string[] sa = new string[4]{"font-weight:bold", "font-style:italic", "font-weight:normal", "font-style:normal"};
+			string[] saCssRules = new string[4]{"font-weight:bold", "font-style:italic", "font-weight:normal", "font-style:normal"};
 			XmlNode xAttr;
 			string strNewText;
 
 			// Nodes without children are left without a style.
 			if (xNode.ChildNodes.Count > 0)
 			{
-				if ((nCss == 0) || (nCss == 1))
+				if ((nCss == CssBold) || (nCss == CssItalic))
 				{
 					xAttr = xNode.Attributes.GetNamedItem(strStyle);
 					if (xAttr == null)
@@ -1470,7 +1469,7 @@ namespace lanvofen
 					}
 					// The new rule is put in front of any existing style, for example
 					// "font-weight:bold;color:red".
-					strNewText = sa[nCss] + ";";
+					strNewText = saCssRules[nCss] + ";";
 					strNewText += xAttr.InnerText;
 					xAttr.InnerText = strNewText;
 				}
